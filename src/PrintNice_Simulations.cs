@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using System.Drawing.Printing;
+
+namespace SyroZo
+{
+    public partial class PrintNice_Simulations : Form
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace SyroZo
+{
+    /// <summary>
+    /// This form reads lastWindowSize, FreeMode, decimalSeparationStr and window placement values
+    /// here.
+    /// </summary>
+    static class Program
+    {
+
+    }
+}
