@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Media;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.ComponentModel;
 
 namespace SyroZo

@@ -1,42 +1,7 @@
 namespace SyroZo
 {
-    public class ControlCenter : System.Windows.Forms.Form
+    public partial class ControlCenter : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// The index of the active set. Each per-set list below holds one entry for each set, and
-        /// this value selects that entry.
-        /// </summary>
-        internal static int currentSetNumber;
-
-        /// <summary>
-        /// Each element is an ArrayList of concentration rows for one set, and each row is a
-        /// List&lt;string&gt; of nine positional fields.
-        /// </summary>
-        internal static System.Collections.ArrayList concDataListAll;
-
-        /// <summary>
-        /// Each element is an ArrayList of adsorption rows for one set, with six positional fields
-        /// per row.
-        /// </summary>
-        internal static System.Collections.ArrayList adsDataListAll;
-
-        /// <summary>
-        /// Each element is an ArrayList of solid and liquid rows for one set. Field 0 holds the
-        /// name and field 4 holds a state code.
-        /// </summary>
-        internal static System.Collections.ArrayList currentsettings_solidsPresent;
-
-        /// <summary>
-        /// Liste des couples rédox impliqués dans le cas considéré.
-        /// </summary>
-        internal static System.Collections.ArrayList currentsettings_redoxCouplePresent;
-
-        /// <summary>
-        /// Each element is an ArrayList of edit-symbol rows for one set, with five positional
-        /// fields per row.
-        /// </summary>
-        internal static System.Collections.ArrayList currentsettings_EditSymbols;
-
         /// <summary>
         /// For the current set, finds the user-defined reaction behind each redox couple and walks
         /// its species. Dissolved species that are already listed get tagged "redox". Missing ones

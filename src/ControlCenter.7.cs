@@ -31,41 +31,41 @@ namespace SyroZo
                 // this is the very first set of the very first session
                 // no set information to clear yet
                 // so clear those parameter variables
-                this.infoForSet.Clear();
+                ControlCenter.infoForSet.Clear();
                 // Every current-settings list that gets an Add below is cleared here, so its count
                 // stays equal to the set index. A new per-set list added further down needs a
                 // matching Clear here.
-                this.displayUsingH2CO3star.Clear();
-                this.ionicStrengthFixed.Clear();
-                this.ionicStrengthFixedValue.Clear();
-                this.temperature.Clear();
-                this.listofOthersAddedCC.Clear();
-                this.concDataListAll.Clear();
-                this.currentsettings_titrantInfo.Clear();
-                this.currentsettings_solidsPptAfterAdsorption.Clear();
-                this.currentsettings_solidsPresent.Clear();
-                this.currentsettings_solidspptoptions.Clear();
-                this.currentsettings_solidspptlist.Clear();
-                this.currentsettings_initialGasParameters.Clear();
-                this.currentsettings_KHcurvedsurfaceParameters.Clear();
-                this.currentsettings_gasesPresent.Clear();
-                this.currentsettings_initialRelativeHumidity.Clear();
-                this.currentsettings_redoxCouplePresent.Clear();
-                this.currentsettings_redoxConditions.Clear();
-                this.adsDataListAll.Clear();
-                this.mineral_conc.Clear();
-                this.mineral_SSA.Clear();
-                this.modelType.Clear();
-                this.ionExchangeModelList.Clear();
-                this.ionExchangeModel.Clear();
-                this.currentsettings_EditSymbols.Clear();
-                this.currentsettings_EditCurves.Clear();
-                this.currentsettings_ModelReactionGrid_Use.Clear();
-                this.currentsettings_ModelReactionGrid_Gmax.Clear();
-                this.currentsettings_ModelReactionGrid_fitpK.Clear();
-                this.currentsettings_showdata.Clear();
-                this.currentsettings_showcurve.Clear();
-                this.currentsettings_fitdata.Clear();
+                ControlCenter.displayUsingH2CO3star.Clear();
+                ControlCenter.ionicStrengthFixed.Clear();
+                ControlCenter.ionicStrengthFixedValue.Clear();
+                ControlCenter.temperature.Clear();
+                ControlCenter.listofOthersAddedCC.Clear();
+                ControlCenter.concDataListAll.Clear();
+                ControlCenter.currentsettings_titrantInfo.Clear();
+                ControlCenter.currentsettings_solidsPptAfterAdsorption.Clear();
+                ControlCenter.currentsettings_solidsPresent.Clear();
+                ControlCenter.currentsettings_solidspptoptions.Clear();
+                ControlCenter.currentsettings_solidspptlist.Clear();
+                ControlCenter.currentsettings_initialGasParameters.Clear();
+                ControlCenter.currentsettings_KHcurvedsurfaceParameters.Clear();
+                ControlCenter.currentsettings_gasesPresent.Clear();
+                ControlCenter.currentsettings_initialRelativeHumidity.Clear();
+                ControlCenter.currentsettings_redoxCouplePresent.Clear();
+                ControlCenter.currentsettings_redoxConditions.Clear();
+                ControlCenter.adsDataListAll.Clear();
+                ControlCenter.mineral_conc.Clear();
+                ControlCenter.mineral_SSA.Clear();
+                ControlCenter.modelType.Clear();
+                ControlCenter.ionExchangeModelList.Clear();
+                ControlCenter.ionExchangeModel.Clear();
+                ControlCenter.currentsettings_EditSymbols.Clear();
+                ControlCenter.currentsettings_EditCurves.Clear();
+                ControlCenter.currentsettings_ModelReactionGrid_Use.Clear();
+                ControlCenter.currentsettings_ModelReactionGrid_Gmax.Clear();
+                ControlCenter.currentsettings_ModelReactionGrid_fitpK.Clear();
+                ControlCenter.currentsettings_showdata.Clear();
+                ControlCenter.currentsettings_showcurve.Clear();
+                ControlCenter.currentsettings_fitdata.Clear();
 
                 // also clear the saved set information
                 this.savedsettings_infoForSet.Clear();
@@ -77,7 +77,7 @@ namespace SyroZo
                 this.savedsettings_temperature.Clear();
                 this.savedsettings_listofOthersAddedCC.Clear();
                 this.savedsettings_concDataListAll.Clear();
-                this.savedsettings_titrantInfo.Clear();
+                ControlCenter.savedsettings_titrantInfo.Clear();
                 this.savedsettings_solidsPresent.Clear();
                 this.savedsettings_solidspptoptions.Clear();
                 this.savedsettings_solidspptlist.Clear();
@@ -88,42 +88,42 @@ namespace SyroZo
                 this.savedsettings_redoxCouplePresent.Clear();
                 this.savedsettings_redoxConditions.Clear();
                 this.savedsettings_adsDataListAll.Clear();                
-                this.savedsettings_mineral_conc.Clear();
-                this.savedsettings_mineral_SSA.Clear();
-                this.savedsettings_modelType.Clear();
-                this.savedsettings_ionExchangeModelList.Clear();
-                this.savedsettings_ionExchangeModel.Clear();
-                this.savedsettings_EditSymbols.Clear();
-                this.savedsettings_EditCurves.Clear();
-                this.savedsettings_ModelReactionGrid_Use.Clear();
-                this.savedsettings_ModelReactionGrid_Gmax.Clear();
-                this.savedsettings_ModelReactionGrid_fitpK.Clear();
-                this.savedsettings_showdata.Clear();
-                this.savedsettings_showcurve.Clear();
-                this.savedsettings_fitdata.Clear();
+                ControlCenter.savedsettings_mineral_conc.Clear();
+                ControlCenter.savedsettings_mineral_SSA.Clear();
+                ControlCenter.savedsettings_modelType.Clear();
+                ControlCenter.savedsettings_ionExchangeModelList.Clear();
+                ControlCenter.savedsettings_ionExchangeModel.Clear();
+                ControlCenter.savedsettings_EditSymbols.Clear();
+                ControlCenter.savedsettings_EditCurves.Clear();
+                ControlCenter.savedsettings_ModelReactionGrid_Use.Clear();
+                ControlCenter.savedsettings_ModelReactionGrid_Gmax.Clear();
+                ControlCenter.savedsettings_ModelReactionGrid_fitpK.Clear();
+                ControlCenter.savedsettings_showdata.Clear();
+                ControlCenter.savedsettings_showcurve.Clear();
+                ControlCenter.savedsettings_fitdata.Clear();
             }
 
             // Only adds entries when the target index is not already filled, so calling this again
             // for an existing set does not append a duplicate entry that would shift every later
             // set by one.
-            if (totalNumberOfSets <= this.currentSetNumber)
+            if (totalNumberOfSets <= ControlCenter.currentSetNumber)
             {
                 // Every setting is stored as a string or bool in a loosely typed list. Booleans in
                 // string lists are written as "True"/"False" to match bool.ToString(), so later
                 // parsing with bool.Parse round-trips.
-                this.infoForSet.Add(newSet);
-                this.displayUsingH2CO3star.Add(true);
-                this.ionicStrengthFixed.Add(true);
-                this.ionicStrengthFixedValue.Add("0");
-                this.temperature.Add("25");
+                ControlCenter.infoForSet.Add(newSet);
+                ControlCenter.displayUsingH2CO3star.Add(true);
+                ControlCenter.ionicStrengthFixed.Add(true);
+                ControlCenter.ionicStrengthFixedValue.Add("0");
+                ControlCenter.temperature.Add("25");
                 // Starts empty. Components the user adds later are appended per set, so no
                 // placeholder entry is needed.
-                this.listofOthersAddedCC.Add(new ArrayList());
+                ControlCenter.listofOthersAddedCC.Add(new ArrayList());
                 // Each set's composition is an ArrayList of rows. Each row is a List<string> of
                 // nine fields in a fixed order: name, charge, category, enter-conc flag, value,
                 // delta, react flag, comment, other number. Code reading these rows depends on
                 // that position, so the field order must not change.
-                this.concDataListAll.Add(new ArrayList());
+                ControlCenter.concDataListAll.Add(new ArrayList());
                 (concDataListAll[currentSetNumber] as ArrayList).Add(new List<string>());
                 (((concDataListAll[currentSetNumber]) as ArrayList)[0] as List<string>).Add("H(+)");
                 (((concDataListAll[currentSetNumber]) as ArrayList)[0] as List<string>).Add("1"); // charge
@@ -148,7 +148,7 @@ namespace SyroZo
                 // Titrant info holds three rows. Row 0 has the six acid/base switch fields. Rows 1
                 // and 2 have the seven acid and base titrant fields, in the same order. The units
                 // field copies the current concDataUnits value at the moment the set is created.
-                this.currentsettings_titrantInfo.Add(new ArrayList());
+                ControlCenter.currentsettings_titrantInfo.Add(new ArrayList());
                 (currentsettings_titrantInfo[currentSetNumber] as ArrayList).Add(new List<string>());
                 (((currentsettings_titrantInfo[currentSetNumber]) as ArrayList)[0] as List<string>).Add("False"); // add acid
                 (((currentsettings_titrantInfo[currentSetNumber]) as ArrayList)[0] as List<string>).Add("30"); // acid value
@@ -174,83 +174,83 @@ namespace SyroZo
                 (((currentsettings_titrantInfo[currentSetNumber]) as ArrayList)[2] as List<string>).Add(""); // conc in titrant previously defined (as opposed to typing in)
                 (((currentsettings_titrantInfo[currentSetNumber]) as ArrayList)[2] as List<string>).Add("");
                 // A plain bool per set, unlike the neighbouring entries, which are lists.
-                this.currentsettings_solidsPptAfterAdsorption.Add(false);
-                this.currentsettings_solidsPresent.Add(new ArrayList());
+                ControlCenter.currentsettings_solidsPptAfterAdsorption.Add(false);
+                ControlCenter.currentsettings_solidsPresent.Add(new ArrayList());
                 // Four option flags per set, read by position. Only the third one, the
                 // acid-reaction option, starts true.
-                this.currentsettings_solidspptoptions.Add(new List<bool>());
-                (this.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Generate an Sl vs. pe + pH plot'
-                (this.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Track total moles of H and O
-                (this.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(true); //'Force all acids only to react with test solution'
-                (this.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Adjust pH along a buffered pe'
+                ControlCenter.currentsettings_solidspptoptions.Add(new List<bool>());
+                (ControlCenter.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Generate an Sl vs. pe + pH plot'
+                (ControlCenter.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Track total moles of H and O
+                (ControlCenter.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(true); //'Force all acids only to react with test solution'
+                (ControlCenter.currentsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Adjust pH along a buffered pe'
                 // Starts empty; it is filled only when solids are chosen.
-                this.currentsettings_solidspptlist.Add(new List<string>());
+                ControlCenter.currentsettings_solidspptlist.Add(new List<string>());
                 // Ten fields, read by position. Numbers are kept as text, with units in separate
                 // fields.
-                this.currentsettings_initialGasParameters.Add(new List<string>());
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("False"); // add an initial gas
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("True"); // set to 1 atm
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("100"); // initial volume of air
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("mL"); // initial volume of air units
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("1"); // gas amount logvalue
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("True"); // Do not limit gas dissolution
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("False"); // Track gas volume
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("1"); // K nano value
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("µm"); // ithe k of the radius units for K_Henry prime
-                (this.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("concave"); // whether to deerase or increase the KHscalefactor at the nanoscale during sds
+                ControlCenter.currentsettings_initialGasParameters.Add(new List<string>());
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("False"); // add an initial gas
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("True"); // set to 1 atm
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("100"); // initial volume of air
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("mL"); // initial volume of air units
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("1"); // gas amount logvalue
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("True"); // Do not limit gas dissolution
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("False"); // Track gas volume
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("1"); // K nano value
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("µm"); // ithe k of the radius units for K_Henry prime
+                (ControlCenter.currentsettings_initialGasParameters[currentSetNumber] as List<string>).Add("concave"); // whether to deerase or increase the KHscalefactor at the nanoscale during sds
 
                 // Five fields: x-shift, use-x-shift flag, surface energy, site density, and a
                 // trailing "0". The numeric text is written with the decimal separator the program
                 // uses, so parsing it later under that separator reads the intended value. With
                 // "." the surface energy is "71.99"; with any other separator it is "71,99".
-                this.currentsettings_KHcurvedsurfaceParameters.Add(new List<string>());
+                ControlCenter.currentsettings_KHcurvedsurfaceParameters.Add(new List<string>());
                 // Any separator other than "." takes the comma branch.
                 if (Program.decimalSeparationStr == ".")
                 {
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("1.00104996006774"); // surface the xshift - default to setting that KH gives 1 at 200 nm
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("True"); // whether to use an xhift            
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("71.99"); // surface energy
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("18.068067"); // surface site density
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("1.00104996006774"); // surface the xshift - default to setting that KH gives 1 at 200 nm
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("True"); // whether to use an xhift            
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("71.99"); // surface energy
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("18.068067"); // surface site density
                 }
                 else
                 {
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("1,00104996006774"); // surface the xshift - default to setting that KH gives 1 at 200 nm
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("True"); // whether to use an xhift            
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("71,99"); // surface energy
-                    (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("18,06867"); // surface site density
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("1,00104996006774"); // surface the xshift - default to setting that KH gives 1 at 200 nm
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("True"); // whether to use an xhift            
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("71,99"); // surface energy
+                    (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("18,06867"); // surface site density
                 }                
-                (this.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("0");
+                (ControlCenter.currentsettings_KHcurvedsurfaceParameters[currentSetNumber] as List<string>).Add("0");
                 // Starts empty per set, together with the redox-couple list below; both are filled
                 // when the user picks gases or couples.
-                this.currentsettings_gasesPresent.Add(new List<string>());
+                ControlCenter.currentsettings_gasesPresent.Add(new List<string>());
                 // Relative humidity is stored as text, starting at "0".
-                this.currentsettings_initialRelativeHumidity.Add("0");
-                this.currentsettings_redoxCouplePresent.Add(new List<string>());
+                ControlCenter.currentsettings_initialRelativeHumidity.Add("0");
+                ControlCenter.currentsettings_redoxCouplePresent.Add(new List<string>());
                 // Two fields: the unit label, then its value. The unit follows the last choice the
                 // program recorded, so a new set inherits pe or Eh instead of always resetting.
-                this.currentsettings_redoxConditions.Add(new List<string>());
+                ControlCenter.currentsettings_redoxConditions.Add(new List<string>());
                 // pe or Eh setting
                 if (Program.lastUsingpeForRedoxUnits == true)
                 {
-                    (this.currentsettings_redoxConditions[currentSetNumber] as List<string>).Add("pe");
+                    (ControlCenter.currentsettings_redoxConditions[currentSetNumber] as List<string>).Add("pe");
                 }
                 else
                 {
-                    (this.currentsettings_redoxConditions[currentSetNumber] as List<string>).Add("Eh");
+                    (ControlCenter.currentsettings_redoxConditions[currentSetNumber] as List<string>).Add("Eh");
                 }
-                (this.currentsettings_redoxConditions[currentSetNumber] as List<string>).Add("0"); // pe or Eh log value
+                (ControlCenter.currentsettings_redoxConditions[currentSetNumber] as List<string>).Add("0"); // pe or Eh log value
                 // These run flags are appended but not cleared in the first-set branch above.
                 // Their index only matches the set number if their counts already equal
                 // currentSetNumber on entry.
-                this.runAqueousSpeciationOnly.Add(false);
-                this.runAqueousSpeciation.Add(false);
-                this.runSolidSpeciation.Add(false);
-                this.runGasSpeciation.Add(false);
-                this.runRedoxSpeciation.Add(false);
+                ControlCenter.runAqueousSpeciationOnly.Add(false);
+                ControlCenter.runAqueousSpeciation.Add(false);
+                ControlCenter.runSolidSpeciation.Add(false);
+                ControlCenter.runGasSpeciation.Add(false);
+                ControlCenter.runRedoxSpeciation.Add(false);
                 // Adsorption rows have six fields: species, use flag, value, scale fixed flag,
                 // site type, other. The two default rows mirror the composition defaults, H(+)
                 // then OH(-), so row i in both lists refers to the same species.
-                this.adsDataListAll.Add(new ArrayList());
+                ControlCenter.adsDataListAll.Add(new ArrayList());
                 (adsDataListAll[currentSetNumber] as ArrayList).Add(new List<string>());
                 (((adsDataListAll[currentSetNumber]) as ArrayList)[0] as List<string>).Add("H(+)"); // species
                 (((adsDataListAll[currentSetNumber]) as ArrayList)[0] as List<string>).Add("False"); // use
@@ -267,16 +267,16 @@ namespace SyroZo
                 (((adsDataListAll[currentSetNumber]) as ArrayList)[1] as List<string>).Add(""); // site type
                 (((adsDataListAll[currentSetNumber]) as ArrayList)[1] as List<string>).Add("0"); // other setting
                 // Mineral concentration and specific surface area start at "0" as text.
-                this.mineral_conc.Add("0");
-                this.mineral_SSA.Add("0");
+                ControlCenter.mineral_conc.Add("0");
+                ControlCenter.mineral_SSA.Add("0");
                 // New sets default to the "IEx" model type.
-                this.modelType.Add("IEx");
-                this.ionExchangeModelList.Add(new List<string>());
+                ControlCenter.modelType.Add("IEx");
+                ControlCenter.ionExchangeModelList.Add(new List<string>());
                 // Starts empty; it is filled once a model is built for the set.
-                this.ionExchangeModel.Add(new ArrayList());
+                ControlCenter.ionExchangeModel.Add(new ArrayList());
                 // Symbol rows: species, plot symbol, colour, reference-activity flag, size "6".
                 // Same species order as the composition rows.
-                this.currentsettings_EditSymbols.Add(new ArrayList());
+                ControlCenter.currentsettings_EditSymbols.Add(new ArrayList());
                 (currentsettings_EditSymbols[currentSetNumber] as ArrayList).Add(new List<string>());
                 (((currentsettings_EditSymbols[currentSetNumber]) as ArrayList)[0] as List<string>).Add("H(+)"); // species
                 (((currentsettings_EditSymbols[currentSetNumber]) as ArrayList)[0] as List<string>).Add(""); // plot symbol
@@ -292,7 +292,7 @@ namespace SyroZo
                 (((currentsettings_EditSymbols[currentSetNumber]) as ArrayList)[1] as List<string>).Add("6"); // plottable total size
                 // Curve rows: species, colour name, thickness "3", line style name. H(+) is drawn
                 // black and OH(-) blue, so the two default curves are told apart.
-                this.currentsettings_EditCurves.Add(new ArrayList());
+                ControlCenter.currentsettings_EditCurves.Add(new ArrayList());
                 (currentsettings_EditCurves[currentSetNumber] as ArrayList).Add(new List<string>());
                 (((currentsettings_EditCurves[currentSetNumber]) as ArrayList)[0] as List<string>).Add("H(+)"); // species
                 (((currentsettings_EditCurves[currentSetNumber]) as ArrayList)[0] as List<string>).Add("Black"); // curve color
@@ -306,12 +306,12 @@ namespace SyroZo
                 (((currentsettings_EditCurves[currentSetNumber]) as ArrayList)[1] as List<string>).Add("Solid"); // curve type
                 // Grid and plot selection lists start empty for each set; they are filled once the
                 // model has reactions to show.
-                this.currentsettings_ModelReactionGrid_Use.Add(new List<bool>());
-                this.currentsettings_ModelReactionGrid_Gmax.Add(new List<bool>());
-                this.currentsettings_ModelReactionGrid_fitpK.Add(new List<bool>());
-                this.currentsettings_showdata.Add(new List<bool>());
-                this.currentsettings_showcurve.Add(new List<bool>());
-                this.currentsettings_fitdata.Add(new List<bool>());
+                ControlCenter.currentsettings_ModelReactionGrid_Use.Add(new List<bool>());
+                ControlCenter.currentsettings_ModelReactionGrid_Gmax.Add(new List<bool>());
+                ControlCenter.currentsettings_ModelReactionGrid_fitpK.Add(new List<bool>());
+                ControlCenter.currentsettings_showdata.Add(new List<bool>());
+                ControlCenter.currentsettings_showcurve.Add(new List<bool>());
+                ControlCenter.currentsettings_fitdata.Add(new List<bool>());
                 // The baseline gets the same defaults only on the first read. Later sets added in
                 // a session get current entries only, so the saved lists stay at their earlier
                 // length.
@@ -353,7 +353,7 @@ namespace SyroZo
                     (((savedsettings_concDataListAll[currentSetNumber]) as ArrayList)[1] as List<string>).Add("0"); // other number
                     // Same three-row titrant layout as the current list, with the same
                     // concDataUnits copy in rows 1 and 2.
-                    this.savedsettings_titrantInfo.Add(new ArrayList());
+                    ControlCenter.savedsettings_titrantInfo.Add(new ArrayList());
                     (savedsettings_titrantInfo[currentSetNumber] as ArrayList).Add(new List<string>());
                     (((savedsettings_titrantInfo[currentSetNumber]) as ArrayList)[0] as List<string>).Add("False"); // add acid
                     (((savedsettings_titrantInfo[currentSetNumber]) as ArrayList)[0] as List<string>).Add("30"); // acid value
@@ -382,7 +382,7 @@ namespace SyroZo
                     // solidsPptAfterAdsorption. Each list is separate, so only the count per list
                     // matters.
                     this.savedsettings_solidsPresent.Add(new ArrayList());
-                    this.savedsettings_solidsPptAfterAdsorption.Add(false);
+                    ControlCenter.savedsettings_solidsPptAfterAdsorption.Add(false);
                     this.savedsettings_solidspptoptions.Add(new List<bool>());
                     (this.savedsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Generate an Sl vs. pe + pH plot'
                     (this.savedsettings_solidspptoptions[currentSetNumber] as List<bool>).Add(false); //'Track total moles of H and O
@@ -455,13 +455,13 @@ namespace SyroZo
                     (((savedsettings_adsDataListAll[currentSetNumber]) as ArrayList)[1] as List<string>).Add("True"); // scale fixed=True, free=False
                     (((savedsettings_adsDataListAll[currentSetNumber]) as ArrayList)[1] as List<string>).Add(""); // site type
                     (((savedsettings_adsDataListAll[currentSetNumber]) as ArrayList)[1] as List<string>).Add("0"); // other setting
-                    this.savedsettings_mineral_conc.Add("0");
-                    this.savedsettings_mineral_SSA.Add("0");
-                    this.savedsettings_modelType.Add("IEx");
-                    this.savedsettings_ionExchangeModelList.Add(new List<string>());
-                    this.savedsettings_ionExchangeModel.Add(new ArrayList());
+                    ControlCenter.savedsettings_mineral_conc.Add("0");
+                    ControlCenter.savedsettings_mineral_SSA.Add("0");
+                    ControlCenter.savedsettings_modelType.Add("IEx");
+                    ControlCenter.savedsettings_ionExchangeModelList.Add(new List<string>());
+                    ControlCenter.savedsettings_ionExchangeModel.Add(new ArrayList());
                     // Same symbol rows as the current list: H(+) then OH(-), size "6".
-                    this.savedsettings_EditSymbols.Add(new ArrayList());
+                    ControlCenter.savedsettings_EditSymbols.Add(new ArrayList());
                     (savedsettings_EditSymbols[currentSetNumber] as ArrayList).Add(new List<string>());
                     (((savedsettings_EditSymbols[currentSetNumber]) as ArrayList)[0] as List<string>).Add("H(+)"); // species
                     (((savedsettings_EditSymbols[currentSetNumber]) as ArrayList)[0] as List<string>).Add(""); // plot symbol
@@ -476,7 +476,7 @@ namespace SyroZo
                     (((savedsettings_EditSymbols[currentSetNumber]) as ArrayList)[1] as List<string>).Add("False"); // use different ref ionic activity coefficient
                     (((savedsettings_EditSymbols[currentSetNumber]) as ArrayList)[1] as List<string>).Add("6"); // plottable total size
                     // Same curve defaults: black and blue, thickness 3, solid.
-                    this.savedsettings_EditCurves.Add(new ArrayList());
+                    ControlCenter.savedsettings_EditCurves.Add(new ArrayList());
                     (savedsettings_EditCurves[currentSetNumber] as ArrayList).Add(new List<string>());
                     (((savedsettings_EditCurves[currentSetNumber]) as ArrayList)[0] as List<string>).Add("H(+)"); // species
                     (((savedsettings_EditCurves[currentSetNumber]) as ArrayList)[0] as List<string>).Add("Black"); // curve color
@@ -489,12 +489,12 @@ namespace SyroZo
                     (((savedsettings_EditCurves[currentSetNumber]) as ArrayList)[1] as List<string>).Add("3"); // curve thickness
                     (((savedsettings_EditCurves[currentSetNumber]) as ArrayList)[1] as List<string>).Add("Solid"); // curve type
                     // Saved grid and plot selection lists start empty, like the current ones.
-                    this.savedsettings_ModelReactionGrid_Use.Add(new List<bool>());
-                    this.savedsettings_ModelReactionGrid_Gmax.Add(new List<bool>());
-                    this.savedsettings_ModelReactionGrid_fitpK.Add(new List<bool>());
-                    this.savedsettings_showdata.Add(new List<bool>());
-                    this.savedsettings_showcurve.Add(new List<bool>());
-                    this.savedsettings_fitdata.Add(new List<bool>());
+                    ControlCenter.savedsettings_ModelReactionGrid_Use.Add(new List<bool>());
+                    ControlCenter.savedsettings_ModelReactionGrid_Gmax.Add(new List<bool>());
+                    ControlCenter.savedsettings_ModelReactionGrid_fitpK.Add(new List<bool>());
+                    ControlCenter.savedsettings_showdata.Add(new List<bool>());
+                    ControlCenter.savedsettings_showcurve.Add(new List<bool>());
+                    ControlCenter.savedsettings_fitdata.Add(new List<bool>());
                 }
             }
         }

@@ -69,7 +69,7 @@ namespace SyroZo
             // fresh form.
             this.loadingBoxes = false;
             this.elementIDold = "";
-            this.otheritemsadded_done = false;
+            ListOfIonsPresent.otheritemsadded_done = false;
 
             // The lists are cleared before they are rebuilt. Without this, opening the form again
             // would append a second copy of the table, and the flag lists would no longer line up
@@ -78,7 +78,7 @@ namespace SyroZo
             listOfIons_selected.Clear();
             this.listOfIons_elementsInvolved.Clear();
             this.listOfElementsInvolved.Clear();
-            this.listofOthersAddedLOIP.Clear();
+            ListOfIonsPresent.listofOthersAddedLOIP.Clear();
 
             // The solid, gas and redox flag lists are cleared here and refilled in the loop at
             // 384, so they always match the ion table in length.

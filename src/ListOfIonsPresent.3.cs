@@ -8,7 +8,6 @@ namespace SyroZo
     public partial class ListOfIonsPresent : Form
     {
         //list of species added manually by user
-        public static ArrayList listofOthersAddedLOIP;
 
         // 'OK' button
         private void BtnEnterIonsSelected_Click(object sender, EventArgs e)

@@ -9,7 +9,6 @@ namespace SyroZo
     public partial class ListOfIonsPresent : System.Windows.Forms.Form
     {
         //needed - for others count
-        public static ArrayList listofOthersAddedLOIP;
 
         /// <summary>
         /// This confirms the selection. It rebuilds the concentration, adsorption and symbol tables

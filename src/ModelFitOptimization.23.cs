@@ -7,39 +7,6 @@ using System.Linq;
 
 namespace SyroZo {
 public partial class ModelFitOptimization:Form {
-private bool keypressnext;
-private string lastCellvalue1;
-private double rawConcUnitConversionToMolperLiter;
-private bool ignoreedits;
-private bool insideTitrationP1text;
-private bool insideTitrationP2text;
-private double titrationVolumeUnitConversion;
-private ComboBox cmbBxAdsorptionUnits;
-private ComboBox cmbBxDisplayUnits;
-private TextBox txtBx_pepH_solidLiquidBoundaryConc;
-private TextBox txtBxStartpe;
-private TextBox txtBxEndpe;
-private TextBox txtboxfinalpeincrements;
-private TextBox txtBxpe_reset;
-private CheckBox chkBxInclude_BufferCapacity;
-private CheckBox chkBxInclude_firstDerivative;
-private RadioButton rdbtPlotTitrant_molL;
-private RadioButton rdbtPlotTitrant_mL;
-private TextBox txtBxMultiplierInverseBuffer;
-private TextBox txtBxMultiplierBuffer;
-private CheckBox chkBxMultiplierInverseBuffer;
-private Label lblTitrationDeltaPointAnalysis;
-private LinkLabel lkLblTitrtionpHpointNextDown;
-private LinkLabel lkLblTitrtionpHpointNextUp;
-private TextBox txtBxTitrtionpHpoint2;
-private TextBox txtBxTitrtionpHpoint1;
-private CheckBox chkBxTitrtionpHpoint2;
-private CheckBox chkBxTitrtionpHpoint1;
-private TextBox txtBxMultiplierSecondDerivative;
-private CheckBox chkBxMultiplierSecondDerivative;
-private CheckBox chkBxInclude_secondDerivative;
-private List<string> titrationListOfValidGoTopHValues;
-internal static ArrayList titrationList = new ArrayList();
 
 /// <summary>
 /// Validates and normalises the inverse-buffer multiplier when focus leaves its box. A value that

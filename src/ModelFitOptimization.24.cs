@@ -17,71 +17,71 @@ namespace SyroZo
 		private void SymbolEdit()
 		{
 			// Cleared first so the pending-edit flag is reset even if a later step throws.
-			this.symbolswereedited = false;
+			ModelFitOptimization.symbolswereedited = false;
 			// Counts components skipped so far because their showFitRow flag is false. Grid row =
 			// i - num, so with rows hidden at i=1 and i=3, component 4 lands on grid row 2.
 			int num = 0;
-			for (int i = 0; i < this.listadsorbedcomponent_ID.Count; i++)
+			for (int i = 0; i < ModelFitOptimization.listadsorbedcomponent_ID.Count; i++)
 			{
-				if (this.listadsorbedcomponent_showFitRow[i])
+				if (ModelFitOptimization.listadsorbedcomponent_showFitRow[i])
 				{
 					// Any symbol name not matched below falls through to SymbolType.None, so an
 					// unknown or empty name hides the marker rather than failing.
-					if (this.listadsorbedcomponent_symbolname[i] == "Circle")
+					if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "Circle")
 					{
 						(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.Circle;
 					}
 					else
 					{
-						if (this.listadsorbedcomponent_symbolname[i] == "Diamond")
+						if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "Diamond")
 						{
 							(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.Diamond;
 						}
 						else
 						{
-							if (this.listadsorbedcomponent_symbolname[i] == "HDash")
+							if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "HDash")
 							{
 								(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.HDash;
 							}
 							else
 							{
-								if (this.listadsorbedcomponent_symbolname[i] == "Plus")
+								if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "Plus")
 								{
 									(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.Plus;
 								}
 								else
 								{
-									if (this.listadsorbedcomponent_symbolname[i] == "Square")
+									if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "Square")
 									{
 										(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.Square;
 									}
 									else
 									{
-										if (this.listadsorbedcomponent_symbolname[i] == "Star")
+										if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "Star")
 										{
 											(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.Star;
 										}
 										else
 										{
-											if (this.listadsorbedcomponent_symbolname[i] == "Triangle")
+											if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "Triangle")
 											{
 												(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.Triangle;
 											}
 											else
 											{
-												if (this.listadsorbedcomponent_symbolname[i] == "TriangleDown")
+												if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "TriangleDown")
 												{
 													(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.TriangleDown;
 												}
 												else
 												{
-													if (this.listadsorbedcomponent_symbolname[i] == "VDash")
+													if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "VDash")
 													{
 														(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.VDash;
 													}
 													else
 													{
-														if (this.listadsorbedcomponent_symbolname[i] == "XCross")
+														if (ModelFitOptimization.listadsorbedcomponent_symbolname[i] == "XCross")
 														{
 															(this.pointSetAdsorption[i] as LineItem).Symbol.Type = SymbolType.XCross;
 														}
@@ -98,7 +98,7 @@ namespace SyroZo
 							}
 						}
 					}
-					if (this.listadsorbedcomponent_symbolsolidfill[i])
+					if (ModelFitOptimization.listadsorbedcomponent_symbolsolidfill[i])
 					{
 						(this.pointSetAdsorption[i] as LineItem).Symbol.Fill.Type = FillType.Solid;
 					}
@@ -108,34 +108,34 @@ namespace SyroZo
 					}
 					// The color, line width and dash lists may be shorter than the component list;
 					// each guard skips the style for indexes past their end.
-					if (i < this.listadsorbedcomponent_color.Count)
+					if (i < ModelFitOptimization.listadsorbedcomponent_color.Count)
 					{
-						(this.pointSetAdsorption[i] as LineItem).Color = this.listadsorbedcomponent_color[i];
+						(this.pointSetAdsorption[i] as LineItem).Color = ModelFitOptimization.listadsorbedcomponent_color[i];
 					}
 					// A blank size keeps the current symbol size. A non-blank value that is not a
 					// number makes float.Parse throw.
-					if (this.listadsorbedcomponent_symbolsize[i].Trim() != "")
+					if (ModelFitOptimization.listadsorbedcomponent_symbolsize[i].Trim() != "")
 					{
-						(this.pointSetAdsorption[i] as LineItem).Symbol.Size = float.Parse(this.listadsorbedcomponent_symbolsize[i]);
+						(this.pointSetAdsorption[i] as LineItem).Symbol.Size = float.Parse(ModelFitOptimization.listadsorbedcomponent_symbolsize[i]);
 					}
-					if (i < this.curveSetComponents.Count && i < this.listadsorbedcomponent_linewidth.Count)
+					if (i < ModelFitOptimization.curveSetComponents.Count && i < ModelFitOptimization.listadsorbedcomponent_linewidth.Count)
 					{
-						(this.curveSetComponents[i] as LineItem).Line.Width = float.Parse(this.listadsorbedcomponent_linewidth[i]);
+						(ModelFitOptimization.curveSetComponents[i] as LineItem).Line.Width = float.Parse(ModelFitOptimization.listadsorbedcomponent_linewidth[i]);
 					}
-					if (i < this.curveSetComponents.Count && i < this.listadsorbedcomponent_color.Count)
+					if (i < ModelFitOptimization.curveSetComponents.Count && i < ModelFitOptimization.listadsorbedcomponent_color.Count)
 					{
-						(this.curveSetComponents[i] as LineItem).Line.Color = this.listadsorbedcomponent_color[i];
+						(ModelFitOptimization.curveSetComponents[i] as LineItem).Line.Color = ModelFitOptimization.listadsorbedcomponent_color[i];
 					}
-					if (i < this.curveSetComponents.Count && i < this.listadsorbedcomponent_linedash.Count)
+					if (i < ModelFitOptimization.curveSetComponents.Count && i < ModelFitOptimization.listadsorbedcomponent_linedash.Count)
 					{
-						(this.curveSetComponents[i] as LineItem).Line.Style = this.listadsorbedcomponent_linedash[i];
+						(ModelFitOptimization.curveSetComponents[i] as LineItem).Line.Style = ModelFitOptimization.listadsorbedcomponent_linedash[i];
 					}
 					// Uses i - num because hidden components have no grid row.
-					this.dataGridAdsorptionDataToShowFit[2, i - num].Value = this.listadsorbedcomponent_symbol[i];
-					if (i < this.listadsorbedcomponent_color.Count)
+					this.dataGridAdsorptionDataToShowFit[2, i - num].Value = ModelFitOptimization.listadsorbedcomponent_symbol[i];
+					if (i < ModelFitOptimization.listadsorbedcomponent_color.Count)
 					{
-						this.dataGridAdsorptionDataToShowFit[2, i - num].Style.ForeColor = this.listadsorbedcomponent_color[i];
-						this.dataGridAdsorptionDataToShowFit[4, i - num].Style.BackColor = this.listadsorbedcomponent_color[i];
+						this.dataGridAdsorptionDataToShowFit[2, i - num].Style.ForeColor = ModelFitOptimization.listadsorbedcomponent_color[i];
+						this.dataGridAdsorptionDataToShowFit[4, i - num].Style.BackColor = ModelFitOptimization.listadsorbedcomponent_color[i];
 					}
 				}
 				else
@@ -148,20 +148,20 @@ namespace SyroZo
 			// list must not be longer than the curve sets.
 			if (this.curveSetAdsorptionResults.Count == this.listspecies_ID.Count && this.curveSetAqueousResults.Count == this.listspecies_ID.Count && this.curveSetSolidsResults.Count == this.listspecies_ID.Count && this.curveSetGasesResults.Count == this.listspecies_ID.Count)
 			{
-				for (int i = 0; i < this.listspeciescurve_ID.Count; i++)
+				for (int i = 0; i < ModelFitOptimization.listspeciescurve_ID.Count; i++)
 				{
-					(this.curveSetAdsorptionResults[i] as LineItem).Line.Color = this.listspeciescurve_color[i];
-					(this.curveSetAdsorptionResults[i] as LineItem).Line.Width = (float)this.listspeciescurve_linewidth[i];
-					(this.curveSetAdsorptionResults[i] as LineItem).Line.Style = this.listspeciescurve_linedash[i];
-					(this.curveSetAqueousResults[i] as LineItem).Line.Color = this.listspeciescurve_color[i];
-					(this.curveSetAqueousResults[i] as LineItem).Line.Width = (float)this.listspeciescurve_linewidth[i];
-					(this.curveSetAqueousResults[i] as LineItem).Line.Style = this.listspeciescurve_linedash[i];
-					(this.curveSetSolidsResults[i] as LineItem).Line.Color = this.listspeciescurve_color[i];
-					(this.curveSetSolidsResults[i] as LineItem).Line.Width = (float)this.listspeciescurve_linewidth[i];
-					(this.curveSetSolidsResults[i] as LineItem).Line.Style = this.listspeciescurve_linedash[i];
-					(this.curveSetGasesResults[i] as LineItem).Line.Color = this.listspeciescurve_color[i];
-					(this.curveSetGasesResults[i] as LineItem).Line.Width = (float)this.listspeciescurve_linewidth[i];
-					(this.curveSetGasesResults[i] as LineItem).Line.Style = this.listspeciescurve_linedash[i];
+					(this.curveSetAdsorptionResults[i] as LineItem).Line.Color = ModelFitOptimization.listspeciescurve_color[i];
+					(this.curveSetAdsorptionResults[i] as LineItem).Line.Width = (float)ModelFitOptimization.listspeciescurve_linewidth[i];
+					(this.curveSetAdsorptionResults[i] as LineItem).Line.Style = ModelFitOptimization.listspeciescurve_linedash[i];
+					(this.curveSetAqueousResults[i] as LineItem).Line.Color = ModelFitOptimization.listspeciescurve_color[i];
+					(this.curveSetAqueousResults[i] as LineItem).Line.Width = (float)ModelFitOptimization.listspeciescurve_linewidth[i];
+					(this.curveSetAqueousResults[i] as LineItem).Line.Style = ModelFitOptimization.listspeciescurve_linedash[i];
+					(this.curveSetSolidsResults[i] as LineItem).Line.Color = ModelFitOptimization.listspeciescurve_color[i];
+					(this.curveSetSolidsResults[i] as LineItem).Line.Width = (float)ModelFitOptimization.listspeciescurve_linewidth[i];
+					(this.curveSetSolidsResults[i] as LineItem).Line.Style = ModelFitOptimization.listspeciescurve_linedash[i];
+					(this.curveSetGasesResults[i] as LineItem).Line.Color = ModelFitOptimization.listspeciescurve_color[i];
+					(this.curveSetGasesResults[i] as LineItem).Line.Width = (float)ModelFitOptimization.listspeciescurve_linewidth[i];
+					(this.curveSetGasesResults[i] as LineItem).Line.Style = ModelFitOptimization.listspeciescurve_linedash[i];
 				}
 			}
 			this.zedGraphAdsOptimize.Refresh();
@@ -196,13 +196,13 @@ namespace SyroZo
 			string text = this.cmbBxAdsorptionUnits.Text;
 			// Suppresses loop analysis requests while the fit redraws many times.
 			this.ignoreAnalyzeLoopRequest = true;
-			ModelFitOptimization.showpHprogresstext = true;
-			ModelFitOptimization.showprogress = false;
+			this.showpHprogresstext = true;
+			this.showprogress = false;
 			this.PCtimeMark1 = DateTime.Now.Ticks;
 			this.PCtimeMarkStart1 = this.PCtimeMark1;
-			ModelFitOptimization.eventErrorCounterPink = 0;
-			ModelFitOptimization.eventErrorCounter = 0;
-			ModelFitOptimization.eventCounter = 0;
+			this.eventErrorCounterPink = 0;
+			this.eventErrorCounter = 0;
+			this.eventCounter = 0;
 			for (int i = 0; i < this.dataGridAdsorptionDataToShowFit.RowCount; i++)
 			{
 				if (Convert.ToBoolean(this.dataGridAdsorptionDataToShowFit[6, i].Value))
@@ -280,8 +280,8 @@ namespace SyroZo
 					this.counterlabel.Refresh();
 					// Column 0 holds the pH, and columns 1..n hold one value per adsorbed
 					// component, hence Count + 1.
-					this.pHXadsorbedspecies_equilconc = new double[this.listpHincrements.Count, this.listadsorbedcomponent_ID.Count + 1];
-					this.pHXadsorbedspecies_equilconcSolids = new double[this.listpHincrements.Count, this.listadsorbedcomponent_ID.Count + 1];
+					this.pHXadsorbedspecies_equilconc = new double[this.listpHincrements.Count, ModelFitOptimization.listadsorbedcomponent_ID.Count + 1];
+					this.pHXadsorbedspecies_equilconcSolids = new double[this.listpHincrements.Count, ModelFitOptimization.listadsorbedcomponent_ID.Count + 1];
 					for (int i = 0; i < this.listpHincrements.Count; i++)
 					{
 						this.pHXadsorbedspecies_equilconc[i, 0] = this.listpHincrements[i];
@@ -378,9 +378,9 @@ namespace SyroZo
 								int num16 = 0;
 								// Sums the error before any change. j - num16 maps a component to
 								// its visible grid row, in the same way as in SymbolEdit.
-								for (int j = 0; j < this.listadsorbedcomponent_ID.Count; j++)
+								for (int j = 0; j < ModelFitOptimization.listadsorbedcomponent_ID.Count; j++)
 								{
-									if (this.listadsorbedcomponent_showFitRow[j])
+									if (ModelFitOptimization.listadsorbedcomponent_showFitRow[j])
 									{
 										if (this.listadsorbedcomponent_Used[j] && Convert.ToBoolean(this.dataGridAdsorptionDataToShowFit[6, j - num16].Value))
 										{
@@ -499,9 +499,9 @@ namespace SyroZo
 									// error becomes num13.
 									this.DrawthePredictedCurve(false);
 									num16 = 0;
-									for (int k = 0; k < this.listadsorbedcomponent_ID.Count; k++)
+									for (int k = 0; k < ModelFitOptimization.listadsorbedcomponent_ID.Count; k++)
 									{
-										if (this.listadsorbedcomponent_showFitRow[k])
+										if (ModelFitOptimization.listadsorbedcomponent_showFitRow[k])
 										{
 											if (this.listadsorbedcomponent_Used[k] && Convert.ToBoolean(this.dataGridAdsorptionDataToShowFit[6, k - num16].Value))
 											{
@@ -553,9 +553,9 @@ namespace SyroZo
 								double num23 = (double)Convert.ToDouble(this.dataGridIonAdsModelParameters[3, j].Value);
 								int num17 = 0;
 								int num16 = 0;
-								for (int k = 0; k < this.listadsorbedcomponent_ID.Count; k++)
+								for (int k = 0; k < ModelFitOptimization.listadsorbedcomponent_ID.Count; k++)
 								{
-									if (this.listadsorbedcomponent_showFitRow[k])
+									if (ModelFitOptimization.listadsorbedcomponent_showFitRow[k])
 									{
 										if (this.listadsorbedcomponent_Used[k] && Convert.ToBoolean(this.dataGridAdsorptionDataToShowFit[6, k - num16].Value))
 										{
@@ -692,9 +692,9 @@ namespace SyroZo
 									num20 = 0.0;
 									this.DrawthePredictedCurve(false);
 									num16 = 0;
-									for (int k = 0; k < this.listadsorbedcomponent_ID.Count; k++)
+									for (int k = 0; k < ModelFitOptimization.listadsorbedcomponent_ID.Count; k++)
 									{
-										if (this.listadsorbedcomponent_showFitRow[k])
+										if (ModelFitOptimization.listadsorbedcomponent_showFitRow[k])
 										{
 											if (this.listadsorbedcomponent_Used[k] && Convert.ToBoolean(this.dataGridAdsorptionDataToShowFit[6, k - num16].Value))
 											{
@@ -727,16 +727,16 @@ namespace SyroZo
 					// Marks all eight grid and plot outputs as stale after the parameters changed.
 					for (int i = 0; i < 8; i++)
 					{
-						ModelFitOptimization.dataGridAndPlotsNeedUpdating[i] = true;
+						this.dataGridAndPlotsNeedUpdating[i] = true;
 					}
 					// Unless the user stopped the run or fast track was chosen, the model is
 					// redrawn at the user's pH increment. The arrays are rebuilt because the grid
 					// size changes.
 					if (!this._shouldStop && !this.chkBxFastTrack.Checked)
 					{
-						this.MakelistofpHincrements(ModelFitOptimization.pHincrements, false);
-						this.pHXadsorbedspecies_equilconc = new double[this.listpHincrements.Count, this.listadsorbedcomponent_ID.Count + 1];
-						this.pHXadsorbedspecies_equilconcSolids = new double[this.listpHincrements.Count, this.listadsorbedcomponent_ID.Count + 1];
+						this.MakelistofpHincrements(this.pHincrements, false);
+						this.pHXadsorbedspecies_equilconc = new double[this.listpHincrements.Count, ModelFitOptimization.listadsorbedcomponent_ID.Count + 1];
+						this.pHXadsorbedspecies_equilconcSolids = new double[this.listpHincrements.Count, ModelFitOptimization.listadsorbedcomponent_ID.Count + 1];
 						for (int i = 0; i < this.listpHincrements.Count; i++)
 						{
 							this.pHXadsorbedspecies_equilconc[i, 0] = this.listpHincrements[i];
@@ -763,7 +763,7 @@ namespace SyroZo
 					// Ticks are 100 ns each, so dividing by 1e7 gives seconds.
 					double num26 = Math.Round((double)Convert.ToDouble(this.PCtimeMarkEnd1 - this.PCtimeMarkStart1) / 10000000.0, 3);
 					string text2 = "execution time: " + num26.ToString() + " s";
-					text2 = text2 + "\r\npink/red/event count: " + ModelFitOptimization.eventErrorCounterPink.ToString() + " / " + ModelFitOptimization.eventErrorCounter.ToString() + " / " + ModelFitOptimization.eventCounter.ToString();
+					text2 = text2 + "\r\npink/red/event count: " + this.eventErrorCounterPink.ToString() + " / " + this.eventErrorCounter.ToString() + " / " + this.eventCounter.ToString();
 					this.lblExecutionTime.Text = text2;
 					this.counterlabel.Hide();
 					this.btnRefresh.Text = "Redraw";
@@ -790,15 +790,15 @@ namespace SyroZo
 			}
 			this.btnDraw.Text = "Wait ... or <esc>";
 			this.btnDraw.Refresh();
-			ModelFitOptimization.showpHprogresstext = false;
-			ModelFitOptimization.eventCounter = 0;
+			this.showpHprogresstext = false;
+			this.eventCounter = 0;
 			this.PCtimeMarkStart1 = DateTime.Now.Ticks;
 			this.BtnDrawEventDoIt();
 			this.UpdateODplots();
 			this.PCtimeMarkEnd1 = DateTime.Now.Ticks;
 			double num = Math.Round((double)Convert.ToDouble(this.PCtimeMarkEnd1 - this.PCtimeMarkStart1) / 10000000.0, 3);
 			string text = "execution time: " + num.ToString() + " s";
-			text = text + "\r\npink/red/event count: " + ModelFitOptimization.eventErrorCounterPink.ToString() + " / " + ModelFitOptimization.eventErrorCounter.ToString() + " / " + ModelFitOptimization.eventCounter.ToString();
+			text = text + "\r\npink/red/event count: " + this.eventErrorCounterPink.ToString() + " / " + this.eventErrorCounter.ToString() + " / " + this.eventCounter.ToString();
 			this.lblExecutionTime.Text = text;
 			this.btnRefresh.Text = "Refresh";
 			this.btnDraw.Text = "Draw Model";

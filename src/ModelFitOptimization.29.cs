@@ -11,35 +11,6 @@ namespace SyroZo
 {
     public partial class ModelFitOptimization : Form
     {
-        private bool ignoreedits = false;
-
-        private double redoxValue_pe = 0;
-        private double redoxValue_Eh = 0;
-        private bool redoxCanExist = false;
-
-        private double ionicStrength = 0;
-
-        private double zgAqueousResultsGlobalYmax = 0;
-        private double zgAqueousResultsGlobalYmin = 0;
-        private int currentStartpHrow = 0;
-        private int currentEndpHrow = 0;
-
-        private TextBox txtBxMaxNoOfIterations;
-        private ComboBox cmbBxDisplayUnits;
-        private GroupBox grpBxAqueousSpeciation;
-        private DataGridView dataGridfpHOD_Aqueous;
-        private ComboBox cmbBxSelectAqueousIon;
-        private CheckBox chkBxAqueousOverlay;
-
-        private Panel progressGridUpdatePanel;
-        private List<int> lastgriddrawnoption = new List<int>();
-        private List<int> zgAqueousResultsList = new List<int>();
-        private ArrayList curveSetAqueousResults = new ArrayList();
-        private List<int> currentStartpHrowlist = new List<int>() { 0, 0, 0, 0, 0, 0 };
-        private List<int> currentEndpHrowlist = new List<int>() { 0, 0, 0, 0, 0, 0 };
-
-        internal static ArrayList speciationgridpHIf = new ArrayList();
-        internal static ArrayList speciationgridAqueous = new ArrayList();
 
         // --------------------------------------------------------------------------------
         // --------------------------------------------------------------------------------

@@ -11,54 +11,8 @@ namespace SyroZo
 //  Form executed by "Model fit to data, pH edges and optimize parameters" button from Main Form.
 
 {
-	public class ModelFitOptimization : System.Windows.Forms.Form
+	public partial class ModelFitOptimization : System.Windows.Forms.Form
 	{
-		internal static double adsDataUnitsConversionFrommolesperLiter;
-
-		//if just one starting pH value is available for the titration curve
-		bool titrationCurveDesired;
-		double titrationCurveFirstpHValue;
-		//converts from meq/g adsorbate with specified concentration of adsorbent(s) to mol/L of adsorbefss(e) for species with concentration units of mol/L
-
-		double[,] pHXadsorbedspecies_equilconc;
-		double[,] pHXadsorbedspecies_equilconcSolids;
-
-		double ionicStrength;
-
-		private System.Windows.Forms.DataGridView dataGridAdsorptionDataToShowFit;
-		private ZedGraph.ZedGraphControl zedGraphAdsOptimize;
-		private System.Windows.Forms.CheckBox chkBxShowpHonXaxis;
-		private System.Windows.Forms.TextBox txtBxMaxNoOfIterations;
-		private System.Windows.Forms.DataGridView dataGridfpHOD_Adsorbed;
-		private System.Windows.Forms.RadioButton rdbtAdsorption;
-		//vector of all adsorbed species used in optimization
-		private List<bool> listadsorbedcomponent_Used;
-		private List<double> listadsorbedcomponent_error2;
-		private List<double> listadsorbedcomponent_error2Solid;
-		private List<double> listpHincrements;
-
-		//list of all data in titration
-		internal static ArrayList titrationList;
-
-		internal static List<string> listadsorbedcomponent_ID;
-		internal static List<bool> listadsorbedcomponent_showFitRow;
-
-
-		//array with first column of adsorption calcs, i.e. containing pH
-		//read in from Adsorption speciation calculations tab
-		internal static ArrayList speciationgridpHIf;
-
-		internal static ArrayList adsorptionErrorSummary;
-
-		ArrayList pointSetAdsorption;
-		ArrayList curveSetLCerror_ResultsData, curveSetLCerror_Results;
-		ArrayList curveSetIerror_ResultsData, curveSetIerror_Results;
-
-		//An array list for upper level reactions for each adsorbed species
-		internal static ArrayList curveSetComponents;
-
-		//so that I can get ID to add label in ArrayList curveSetComponents
-		internal static List<string> curveSetComponents_ID;
 
 
 

@@ -39,7 +39,7 @@ namespace SyroZo
 			string iterationText;
 			bool ionicError;
 			bool iterationError;
-			int iterationColumn = (this.speciationgridpHIf[0] as List<string>).Count - 1;
+			int iterationColumn = (ModelFitOptimization.speciationgridpHIf[0] as List<string>).Count - 1;
 			int maxIterations = Convert.ToInt32(this.txtBxMaxNoOfIterations.Text);
 			double pHMax = Convert.ToDouble(this.txtBxEndpH.Text);
 			double pHMin = Convert.ToDouble(this.txtBxStartpH.Text);
@@ -79,16 +79,16 @@ namespace SyroZo
 			}
 			int adsorbedIndex = 0;
 			// If the component is not found, index 0 is used.
-			for (int k = 0; k < this.speciationgridAdsorbed.Count; k++)
+			for (int k = 0; k < ModelFitOptimization.speciationgridAdsorbed.Count; k++)
 			{
-				text = ((this.speciationgridAdsorbed[k] as ArrayList)[0] as List<string>)[0];
+				text = ((ModelFitOptimization.speciationgridAdsorbed[k] as ArrayList)[0] as List<string>)[0];
 				if (text == selectedComponent)
 				{
 					adsorbedIndex = k;
 					break;
 				}
 			}
-			int columnCount = ((this.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[0] as List<string>).Count - 1;
+			int columnCount = ((ModelFitOptimization.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[0] as List<string>).Count - 1;
 			// Error marker data is cleared for each marker type that is turned off, and cleared
 			// for both when the overlay is off.
 			if (!Program.showLCerror && !Program.showIerror || !this.chkBxAdsorptionOverlay.Checked)
@@ -105,9 +105,9 @@ namespace SyroZo
 				(this.curveSetIerror_ResultsData[2] as PointPairList).Clear();
 			}
 			int totalMBIndex = -1;
-			for (int l = 0; l < this.speciationgridTotalMB.Count; l++)
+			for (int l = 0; l < ModelFitOptimization.speciationgridTotalMB.Count; l++)
 			{
-				if (selectedComponent == ((this.speciationgridTotalMB[l] as ArrayList)[0] as List<string>)[0])
+				if (selectedComponent == ((ModelFitOptimization.speciationgridTotalMB[l] as ArrayList)[0] as List<string>)[0])
 				{
 					totalMBIndex = l;
 					break;
@@ -117,7 +117,7 @@ namespace SyroZo
 			// species columns 1 to Count-2 are plotted.
 			for (int m = 1; m < columnCount; m++)
 			{
-				speciesName = ((this.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[0] as List<string>)[m];
+				speciesName = ((ModelFitOptimization.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[0] as List<string>)[m];
 				for (int n = 0; n < this.listspecies_ID.Count; n++)
 				{
 					text = this.listspecies_ID[n];
@@ -129,32 +129,32 @@ namespace SyroZo
 				}
 				(this.curveSetAdsorptionResults[speciesIndex] as LineItem).Clear();
 				// Data rows start at index 2, and the same row index is used to read the pH grid.
-				for (int o = 2; o < (this.speciationgridAdsorbed[adsorbedIndex] as ArrayList).Count; o++)
+				for (int o = 2; o < (ModelFitOptimization.speciationgridAdsorbed[adsorbedIndex] as ArrayList).Count; o++)
 				{
 					total = 0;
 					skipPoint = false;
 					for (int p = 1; p < columnCount; p++)
 					{
-						total = total + Convert.ToDouble(((this.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[o] as List<string>)[p]);
+						total = total + Convert.ToDouble(((ModelFitOptimization.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[o] as List<string>)[p]);
 					}
 					if (totalMBIndex > -1 && this.chkBxIncludeSolidsAtAds.Checked)
 					{
-						total = total + Convert.ToDouble(((this.speciationgridTotalMB[totalMBIndex] as ArrayList)[o] as List<string>)[3]);
-						total = total + Convert.ToDouble(((this.speciationgridTotalMB[totalMBIndex] as ArrayList)[o] as List<string>)[4]);
+						total = total + Convert.ToDouble(((ModelFitOptimization.speciationgridTotalMB[totalMBIndex] as ArrayList)[o] as List<string>)[3]);
+						total = total + Convert.ToDouble(((ModelFitOptimization.speciationgridTotalMB[totalMBIndex] as ArrayList)[o] as List<string>)[4]);
 					}
-					pH = Convert.ToDouble((this.speciationgridpHIf[o] as List<string>)[0]);
+					pH = Convert.ToDouble((ModelFitOptimization.speciationgridpHIf[o] as List<string>)[0]);
 					// In each-loop mode, a row whose next row has the same pH is skipped, so only
 					// the last loop for each pH is plotted. The bound keeps o + 1 inside the grid.
-					if (this.chkBxAnalyzeEachLoop.Checked && this.chkBxPlotNormal.Checked && o < this.speciationgridConcentration.Count - 1)
+					if (this.chkBxAnalyzeEachLoop.Checked && this.chkBxPlotNormal.Checked && o < ModelFitOptimization.speciationgridConcentration.Count - 1)
 					{
-						if (Convert.ToDouble((this.speciationgridpHIf[o + 1] as List<string>)[0]) == pH)
+						if (Convert.ToDouble((ModelFitOptimization.speciationgridpHIf[o + 1] as List<string>)[0]) == pH)
 						{
 							skipPoint = true;
 						}
 					}
 					else if (this.chkBxAnalyzeEachLoop.Checked && !this.chkBxPlotLC.Checked)
 					{
-						text = (this.speciationgridpHIf[o] as List<string>)[iterationColumn];
+						text = (ModelFitOptimization.speciationgridpHIf[o] as List<string>)[iterationColumn];
 						// The iteration column holds a decimal string. The integer part is cut at
 						// '.', and a text without '.' would make Substring throw.
 						text = text.Substring(0, text.IndexOf("."));
@@ -170,7 +170,7 @@ namespace SyroZo
 						// so the axis ends there.
 						if (pH == this.lastpHhighlighted)
 						{
-							text = (this.speciationgridpHIf[o] as List<string>)[iterationColumn];
+							text = (ModelFitOptimization.speciationgridpHIf[o] as List<string>)[iterationColumn];
 							text = text.Substring(0, text.IndexOf("."));
 							pH = Convert.ToDouble(text);
 							pHMax = pH;
@@ -182,10 +182,10 @@ namespace SyroZo
 					}
 					if (!skipPoint)
 					{
-						text = ((this.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[o] as List<string>)[m];
+						text = ((ModelFitOptimization.speciationgridAdsorbed[adsorbedIndex] as ArrayList)[o] as List<string>)[m];
 						ionicError = false;
 						iterationError = false;
-						this.ionicStrength = Convert.ToDouble((this.speciationgridpHIf[o] as List<string>)[1]);
+						this.ionicStrength = Convert.ToDouble((ModelFitOptimization.speciationgridpHIf[o] as List<string>)[1]);
 						// Rows with ionic strength above 0.5, or with more iterations than the
 						// limit, are also copied to the error marker curves. The iteration error
 						// takes precedence when both apply.
@@ -193,7 +193,7 @@ namespace SyroZo
 						{
 							ionicError = true;
 						}
-						iterationText = (this.speciationgridpHIf[o] as List<string>)[iterationColumn];
+						iterationText = (ModelFitOptimization.speciationgridpHIf[o] as List<string>)[iterationColumn];
 						iterationText = iterationText.Substring(0, iterationText.IndexOf("."));
 						if (Convert.ToInt32(iterationText) > maxIterations)
 						{
@@ -201,7 +201,7 @@ namespace SyroZo
 						}
 						if (this.rdBtAdsorptionPlotConcAlt.Checked)
 						{
-							value = Convert.ToDouble(text) * this.adsDataUnitsConversionFrommolesperLiter;
+							value = Convert.ToDouble(text) * ModelFitOptimization.adsDataUnitsConversionFrommolesperLiter;
 						}
 						else if (this.rdBtAdsorptionPlotConc.Checked)
 						{
@@ -318,9 +318,9 @@ namespace SyroZo
 				int componentIndex = -1;
 				int aqueousColumn = -1;
 				bool skipSolid;
-				for (int q = 0; q < this.listcomponent_ID.Count; q++)
+				for (int q = 0; q < ModelFitOptimization.listcomponent_ID.Count; q++)
 				{
-					text = this.listcomponent_ID[q];
+					text = ModelFitOptimization.listcomponent_ID[q];
 					if (text == selectedComponent)
 					{
 						componentIndex = q;
@@ -329,21 +329,21 @@ namespace SyroZo
 				}
 				// Only species past the components that are their own alternate, carry a (s), (ℓ)
 				// or (g) suffix, are enabled, and contain the component are drawn as solids.
-				for (int r = this.listcomponent_ID.Count; r < this.listspecies_ID.Count; r++)
+				for (int r = ModelFitOptimization.listcomponent_ID.Count; r < this.listspecies_ID.Count; r++)
 				{
 					speciesName = this.listspecies_ID[r];
 					if (this.altSpeciesID[r] == r && (speciesName.EndsWith("(s)") || speciesName.EndsWith("(ℓ)") || speciesName.EndsWith("(g)")) && (this.listspecies_useAds[r] || this.listspecies_usedb[r]) && this.speciesXcomponent[r, componentIndex] != "0")
 					{
-						for (int s = 0; s < this.speciationgridAqueous.Count; s++)
+						for (int s = 0; s < ModelFitOptimization.speciationgridAqueous.Count; s++)
 						{
-							text = ((this.speciationgridAqueous[s] as ArrayList)[0] as List<string>)[1];
+							text = ((ModelFitOptimization.speciationgridAqueous[s] as ArrayList)[0] as List<string>)[1];
 							if (text == selectedComponent)
 							{
 								aqueousIndex = s;
 								break;
 							}
 						}
-						columnCount = ((this.speciationgridAqueous[aqueousIndex] as ArrayList)[0] as List<string>).Count - 2;
+						columnCount = ((ModelFitOptimization.speciationgridAqueous[aqueousIndex] as ArrayList)[0] as List<string>).Count - 2;
 						for (int t = 0; t < columnCount; t++)
 						{
 							solidIndex = -1;
@@ -355,9 +355,9 @@ namespace SyroZo
 									break;
 								}
 							}
-							for (int v = 0; v < ((this.speciationgridAqueous[aqueousIndex] as ArrayList)[0] as List<string>).Count; v++)
+							for (int v = 0; v < ((ModelFitOptimization.speciationgridAqueous[aqueousIndex] as ArrayList)[0] as List<string>).Count; v++)
 							{
-								text = ((this.speciationgridAqueous[aqueousIndex] as ArrayList)[0] as List<string>)[v];
+								text = ((ModelFitOptimization.speciationgridAqueous[aqueousIndex] as ArrayList)[0] as List<string>)[v];
 								if (text == speciesName)
 								{
 									aqueousColumn = v;
@@ -375,24 +375,24 @@ namespace SyroZo
 								continue;
 							}
 							(this.curveSetAdsorptionResults[solidIndex] as LineItem).Clear();
-							for (int w = 2; w < this.speciationgridConcentration.Count; w++)
+							for (int w = 2; w < ModelFitOptimization.speciationgridConcentration.Count; w++)
 							{
-								total = Convert.ToDouble(((this.speciationgridTotalMB[totalMBIndex] as ArrayList)[w] as List<string>)[1]);
-								total = total + Convert.ToDouble(((this.speciationgridTotalMB[totalMBIndex] as ArrayList)[w] as List<string>)[3]);
-								total = total + Convert.ToDouble(((this.speciationgridTotalMB[totalMBIndex] as ArrayList)[w] as List<string>)[4]);
-								pH = Convert.ToDouble((this.speciationgridpHIf[w] as List<string>)[0]);
+								total = Convert.ToDouble(((ModelFitOptimization.speciationgridTotalMB[totalMBIndex] as ArrayList)[w] as List<string>)[1]);
+								total = total + Convert.ToDouble(((ModelFitOptimization.speciationgridTotalMB[totalMBIndex] as ArrayList)[w] as List<string>)[3]);
+								total = total + Convert.ToDouble(((ModelFitOptimization.speciationgridTotalMB[totalMBIndex] as ArrayList)[w] as List<string>)[4]);
+								pH = Convert.ToDouble((ModelFitOptimization.speciationgridpHIf[w] as List<string>)[0]);
 								// The aqueous grid is offset by one row from the other grids,
 								// hence w + 1.
-								text = ((this.speciationgridAqueous[aqueousIndex] as ArrayList)[w + 1] as List<string>)[aqueousColumn];
+								text = ((ModelFitOptimization.speciationgridAqueous[aqueousIndex] as ArrayList)[w + 1] as List<string>)[aqueousColumn];
 								skipSolid = false;
 								ionicError = false;
 								iterationError = false;
-								this.ionicStrength = Convert.ToDouble((this.speciationgridpHIf[w] as List<string>)[1]);
+								this.ionicStrength = Convert.ToDouble((ModelFitOptimization.speciationgridpHIf[w] as List<string>)[1]);
 								if (this.ionicStrength > 0.5)
 								{
 									ionicError = true;
 								}
-								iterationText = (this.speciationgridpHIf[w] as List<string>)[iterationColumn];
+								iterationText = (ModelFitOptimization.speciationgridpHIf[w] as List<string>)[iterationColumn];
 								iterationText = iterationText.Substring(0, iterationText.IndexOf("."));
 								if (Convert.ToInt32(iterationText) > maxIterations)
 								{
@@ -404,7 +404,7 @@ namespace SyroZo
 								}
 								else if (this.rdBtAdsorptionPlotConcAlt.Checked)
 								{
-									value = Convert.ToDouble(text) * this.adsDataUnitsConversionFrommolesperLiter;
+									value = Convert.ToDouble(text) * ModelFitOptimization.adsDataUnitsConversionFrommolesperLiter;
 								}
 								else if (this.rdBtAdsorptionPlotConc.Checked)
 								{

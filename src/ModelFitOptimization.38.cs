@@ -117,10 +117,10 @@ namespace SyroZo
             // Clear data
 
             for (int i = 0; i < 6; i++)
-                curveSetTitrationResults[i].Clear();
+                (curveSetTitrationResults[i] as LineItem).Clear();
 
-            curveSetLCerror_ResultsData[7].Clear();
-            curveSetIerror_ResultsData[7].Clear();
+            (curveSetLCerror_ResultsData[7] as PointPairList).Clear();
+            (curveSetIerror_ResultsData[7] as PointPairList).Clear();
 
             zgTitrationResults.GraphObjList.Clear();
 
@@ -217,14 +217,14 @@ namespace SyroZo
 
                     // value for "Titration" plot
 
-                    curveSetTitrationResults[0].AddPoint(xvalue, ymax);  // xvalue is EQUIVALENT for adsorption mol/L
+                    (curveSetTitrationResults[0] as LineItem).AddPoint(xvalue, ymax);  // xvalue is EQUIVALENT for adsorption mol/L
 
                     // value for "ß" plot
 
                     if (chkBxInclude_BufferCapacity.Checked)
                     {
                         delta1 = Convert.ToDouble((titrationList[j] as List<string>)[3]);
-                        curveSetTitrationResults[1].AddPoint(delta1, ymax);
+                        (curveSetTitrationResults[1] as LineItem).AddPoint(delta1, ymax);
 
                         // The min and max trackers start from row 0's value only when row 0 is
                         // drawn; otherwise they start from 0, and that 0 may become the min or
@@ -241,7 +241,7 @@ namespace SyroZo
                     if (chkBxInclude_firstDerivative.Checked)
                     {
                         delta2 = Convert.ToDouble((titrationList[j] as List<string>)[4]);
-                        curveSetTitrationResults[2].AddPoint(delta2, ymax);
+                        (curveSetTitrationResults[2] as LineItem).AddPoint(delta2, ymax);
 
                         if (j == 0)
                         { testdelta2 = delta2; tempdelta2 = delta2; }
@@ -255,7 +255,7 @@ namespace SyroZo
                     if (chkBxInclude_secondDerivative.Checked)
                     {
                         delta3 = Convert.ToDouble((titrationList[j] as List<string>)[5]);
-                        curveSetTitrationResults[3].AddPoint(delta3, ymax);
+                        (curveSetTitrationResults[3] as LineItem).AddPoint(delta3, ymax);
 
                         if (j == 0)
                         { testdelta3 = delta3; tempdelta3 = delta3; }
@@ -271,18 +271,18 @@ namespace SyroZo
                         // Each marker is an L-shaped polyline: from the left edge at the endpoint
                         // pH, across to the curve, then down to the axis. The first and last
                         // points are moved to the real axis limits once the axes are set.
-                        curveSetTitrationResults[4].AddPoint(-20, ymax);
-                        curveSetTitrationResults[4].AddPoint(xvalue, ymax);
-                        curveSetTitrationResults[4].AddPoint(xvalue, 0);
+                        (curveSetTitrationResults[4] as LineItem).AddPoint(-20, ymax);
+                        (curveSetTitrationResults[4] as LineItem).AddPoint(xvalue, ymax);
+                        (curveSetTitrationResults[4] as LineItem).AddPoint(xvalue, 0);
                     }
 
                     // Exact double comparison, so the marker appears only when a stored pH equals
                     // the text-box value exactly.
                     if (chkBxTitrtionpHpoint2.Checked && ymax == pHepsonpoint2 && !chkBxAnalyzeEachLoop.Checked)
                     {
-                        curveSetTitrationResults[5].AddPoint(-20, ymax);
-                        curveSetTitrationResults[5].AddPoint(xvalue, ymax);
-                        curveSetTitrationResults[5].AddPoint(xvalue, 0);
+                        (curveSetTitrationResults[5] as LineItem).AddPoint(-20, ymax);
+                        (curveSetTitrationResults[5] as LineItem).AddPoint(xvalue, ymax);
+                        (curveSetTitrationResults[5] as LineItem).AddPoint(xvalue, 0);
                     }
 
 
@@ -310,9 +310,9 @@ namespace SyroZo
                     // set flags for displaying the data on the graph
 
                     if (lcerroriscalced && Program.showLCerror)
-                        curveSetLCerror_Results[7].AddPoint(xvalue, ymax);
+                        (curveSetLCerror_Results[7] as LineItem).AddPoint(xvalue, ymax);
                     else if (eoliessmallincluded && Program.showIerror)
-                        curveSetIerror_Results[7].AddPoint(xvalue, ymax);
+                        (curveSetIerror_Results[7] as LineItem).AddPoint(xvalue, ymax);
 
                     // get rid of pHs higher than or lower than allowed if desireable
 
@@ -344,19 +344,19 @@ namespace SyroZo
 
             // Label the curves
 
-            curveSetTitrationResults[0].Label.Text = "Titration";
+            (curveSetTitrationResults[0] as LineItem).Label.Text = "Titration";
             if (chkBxInclude_BufferCapacity.Checked)
-                curveSetTitrationResults[1].Label.Text = "ß";
+                (curveSetTitrationResults[1] as LineItem).Label.Text = "ß";
             else
-                curveSetTitrationResults[1].Label.Text = "";
+                (curveSetTitrationResults[1] as LineItem).Label.Text = "";
             if (chkBxInclude_firstDerivative.Checked)
-                curveSetTitrationResults[2].Label.Text = "1/ß";
+                (curveSetTitrationResults[2] as LineItem).Label.Text = "1/ß";
             else
-                curveSetTitrationResults[2].Label.Text = "";
+                (curveSetTitrationResults[2] as LineItem).Label.Text = "";
             if (chkBxInclude_secondDerivative.Checked)
-                curveSetTitrationResults[3].Label.Text = "2nd Deriv.";
+                (curveSetTitrationResults[3] as LineItem).Label.Text = "2nd Deriv.";
             else
-                curveSetTitrationResults[3].Label.Text = "";
+                (curveSetTitrationResults[3] as LineItem).Label.Text = "";
 
             // get and set the factor for this value and the next
 
@@ -382,25 +382,25 @@ namespace SyroZo
                 factorfactorfactor = Convert.ToInt16(Math.Floor((Math.Log10(ymax))));
                 xfactorfine = Math.Pow(10, -factorfactorfactor);
 
-                for (int i = 0; i < curveSetTitrationResults[0].Points.Count; i++)
+                for (int i = 0; i < (curveSetTitrationResults[0] as LineItem).Points.Count; i++)
                 {
-                    xvalue = curveSetTitrationResults[0].Points[i].X;
+                    xvalue = (curveSetTitrationResults[0] as LineItem).Points[i].X;
                     xvalue = xvalue * xfactorfine;
-                    curveSetTitrationResults[0].Points[i].X = xvalue;
+                    (curveSetTitrationResults[0] as LineItem).Points[i].X = xvalue;
                 }
 
-                for (int i = 0; i < curveSetLCerror_Results[7].Points.Count; i++)
+                for (int i = 0; i < (curveSetLCerror_Results[7] as LineItem).Points.Count; i++)
                 {
-                    xvalue = curveSetLCerror_Results[7].Points[i].X;
+                    xvalue = (curveSetLCerror_Results[7] as LineItem).Points[i].X;
                     xvalue = xvalue * xfactorfine;
-                    curveSetLCerror_Results[7].Points[i].X = xvalue;
+                    (curveSetLCerror_Results[7] as LineItem).Points[i].X = xvalue;
                 }
 
-                for (int i = 0; i < curveSetIerror_Results[7].Points.Count; i++)
+                for (int i = 0; i < (curveSetIerror_Results[7] as LineItem).Points.Count; i++)
                 {
-                    xvalue = curveSetIerror_Results[7].Points[i].X;
+                    xvalue = (curveSetIerror_Results[7] as LineItem).Points[i].X;
                     xvalue = xvalue * xfactorfine;
-                    curveSetIerror_Results[7].Points[i].X = xvalue;
+                    (curveSetIerror_Results[7] as LineItem).Points[i].X = xvalue;
                 }
 
                 ymax *= xfactorfine;
@@ -660,13 +660,13 @@ namespace SyroZo
 
                 // multiply Y axis values to get higher Y-axis values
 
-                for (int i = 0; i < curveSetTitrationResults[1].Points.Count; i++)
+                for (int i = 0; i < (curveSetTitrationResults[1] as LineItem).Points.Count; i++)
                 {
-                    ymax = curveSetTitrationResults[1].Points[i].X;
+                    ymax = (curveSetTitrationResults[1] as LineItem).Points[i].X;
                     // The curve is shifted so its smallest value lands on the left edge of the
                     // axis, then scaled.
                     ymax = ((ymax - testdelta1) * multiplier) + yminn;
-                    curveSetTitrationResults[1].Points[i].X = ymax;
+                    (curveSetTitrationResults[1] as LineItem).Points[i].X = ymax;
                 }
             }
 
@@ -706,11 +706,11 @@ namespace SyroZo
 
                 // multiply Y axis values to get higher Y-axis values
 
-                for (int i = 0; i < curveSetTitrationResults[2].Points.Count; i++)
+                for (int i = 0; i < (curveSetTitrationResults[2] as LineItem).Points.Count; i++)
                 {
-                    ymax = curveSetTitrationResults[2].Points[i].X;
+                    ymax = (curveSetTitrationResults[2] as LineItem).Points[i].X;
                     ymax = ((ymax - testdelta2) * multiplier) + yminn;
-                    curveSetTitrationResults[2].Points[i].X = ymax;
+                    (curveSetTitrationResults[2] as LineItem).Points[i].X = ymax;
                 }
             }
 
@@ -750,13 +750,13 @@ namespace SyroZo
 
                 // multiply Y axis values to get higher Y-axis values
 
-                for (int i = 0; i < curveSetTitrationResults[3].Points.Count; i++)
+                for (int i = 0; i < (curveSetTitrationResults[3] as LineItem).Points.Count; i++)
                 {
-                    ymax = curveSetTitrationResults[3].Points[i].X;
+                    ymax = (curveSetTitrationResults[3] as LineItem).Points[i].X;
                     // Unlike the ß and 1/ß curves, the second derivative is only scaled, not
                     // shifted, so that zero stays at the axis zero.
                     ymax = ymax * multiplier;
-                    curveSetTitrationResults[3].Points[i].X = ymax;
+                    (curveSetTitrationResults[3] as LineItem).Points[i].X = ymax;
                 }
             }
 
@@ -940,14 +940,14 @@ namespace SyroZo
 
                 if (chkBxTitrtionpHpoint1.Checked)
                 {
-                    curveSetTitrationResults[4][0].X = yminn;
-                    curveSetTitrationResults[4][2].Y = PlotpHmin;
+                    (curveSetTitrationResults[4] as LineItem)[0].X = yminn;
+                    (curveSetTitrationResults[4] as LineItem)[2].Y = PlotpHmin;
                 }
 
                 if (chkBxTitrtionpHpoint2.Checked)
                 {
-                    curveSetTitrationResults[5][0].X = yminn;
-                    curveSetTitrationResults[5][2].Y = PlotpHmin;
+                    (curveSetTitrationResults[5] as LineItem)[0].X = yminn;
+                    (curveSetTitrationResults[5] as LineItem)[2].Y = PlotpHmin;
                 }
             }
 
@@ -1014,8 +1014,8 @@ namespace SyroZo
             zgAdsorptionResultsGlobalYmax = 0;
             zgAdsorptionResultsGlobalYmin = 0;
 
-            curveSetLCerror_ResultsData[2].Clear();
-            curveSetIerror_ResultsData[2].Clear();
+            (curveSetLCerror_ResultsData[2] as PointPairList).Clear();
+            (curveSetIerror_ResultsData[2] as PointPairList).Clear();
 
             // prepare y-axis text labels
             for (int i = 0; i<zgAdsorptionResultsList.Count; i++)
@@ -1039,8 +1039,8 @@ namespace SyroZo
 
             if (!ignoreedits2)
             {
-                curveSetLCerror_ResultsData[3].Clear();
-                curveSetIerror_ResultsData[3].Clear();
+                (curveSetLCerror_ResultsData[3] as PointPairList).Clear();
+                (curveSetIerror_ResultsData[3] as PointPairList).Clear();
 
                 // prepare y-axis text labels
                 for (int i = 0; i<zgAqueousResultsList.Count; i++)

@@ -14,59 +14,6 @@ namespace SyroZo
 {
   public partial class ModelFitOptimization : Form
   {
-    bool ignoreedits = false;       //to ignore radiobutton edits when we programmatically select them rather than by user interaction
-    bool ignoreedits2 = false;
-    bool gasVolumeIsInfinite = false;
-    bool useOriginalEntryAspe = false;    //when true, the original entered pe or Eh value is restored when switching units
-
-    private TextBox txtBx_pHmax;
-    private TextBox txtBx_pHmin;
-    private CheckBox chkBxShowpHonXaxis;
-    private DataGridView dataGridfpHOD_Solids;
-    private GraphPane zgpepHResults;
-    private RadioButton rdBtSolidsPlotPercent;
-    private ComboBox cmbBxSelectSolidIon;
-    private double zgSolidsResultsGlobalYmax;
-    private double zgSolidsResultsGlobalYmin;
-    private double zgGasesResultsGlobalYmax;
-    private double zgGasesResultsGlobalYmin;
-    private CheckBox chkBxIncludeAqueous;
-    private DataGridView dataGridfpHOD_Gases;
-    private CheckBox chkBxInclude_Aqueous_Solids;
-    private ComboBox cmbBxSelectGasSpecies;
-    private RadioButton rdBtGasPlotConc;
-    private ZedGraphControl zedGraphpepH;
-    private TabPage tabPagepepH;
-    private Button btnpepHDraw;
-    private ComboBox cmbBxpepHElement;
-    private System.Windows.Forms.Label lblStartpe;
-    private TextBox txtBxStartpe;
-    private System.Windows.Forms.Label lblEndpe;
-    private TextBox txtBxEndpe;
-    private System.Windows.Forms.Label lblpeSteps;
-    private TextBox txtboxfinalpeincrements;
-    private System.Windows.Forms.Label lblUsingpe;
-    private TextBox txtBxpe_reset;
-    private RadioButton rdbtn_solidLiquid_BLatValue;
-    private RadioButton rdbtn_solidLiquid_BLequal;
-    private RadioButton rdBnUsingpevalues;
-    private CheckBox ckBxshowLabels_pepH;
-    private RadioButton rdBtGasPlotLogConc;
-    internal static ArrayList listpepHmenuItems_crosslist;      //list of intmenuitems used for species identification
-    private List<string> listspecies_ID;                        //list of the originally entered string species identifications
-    private List<bool> listspecies_useAds;                      //list indicating the species to include adsorption reactions
-    private List<bool> listspecies_usedb;
-    private ArrayList pepHDiagramBoundaries;
-    private ArrayList pepHDiagramBoundariesSL;
-    private string originalEntrypeEh;                           //store the original user entered pe or eh value
-    private List<int> zgSolidsResultsList;                      //list that contains the indicies to the selected curves in curveSetSolidsResults table to plot
-    private List<int> zgGasesResultsList;                      //list that contains the indicies to the selected curves in curveSetGasesResults table to plot
-    private ArrayList curveSetLCerror_ResultsData;
-    private ArrayList curveSetLCerror_Results;
-    private ArrayList curveSetIerror_ResultsData;
-    private ArrayList curveSetIerror_Results;
-    private ArrayList curveSetSolidsResults;
-    private ArrayList curveSetGasesResults;
 
     private void RdBtSolidsPlotConc_CheckedChanged(object sender, EventArgs e)
     {

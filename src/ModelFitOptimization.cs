@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace SyroZo
 {

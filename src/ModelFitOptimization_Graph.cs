@@ -37,7 +37,7 @@ namespace SyroZo
                 bool foundliquid = false;
                 bool foundgas = false;
                 int compidx = -1;
-                for (int ii = 0; ii < this.listcomponent_ID.Count; ii++)
+                for (int ii = 0; ii < ModelFitOptimization.listcomponent_ID.Count; ii++)
                 {
                     if (listcomponent_ID[ii] == adssInner)
                     {
@@ -356,14 +356,14 @@ namespace SyroZo
                             ((ZedGraph.CurveItem)this.pointSetAdsorption[qq])[ii].Y = temp2;
                         }
                     }
-                    for (int jj = 0; jj < this.curveSetComponents.Count; jj++)
+                    for (int jj = 0; jj < ModelFitOptimization.curveSetComponents.Count; jj++)
                     {
-                        for (int ii = 0; ii < ((ZedGraph.CurveItem)this.curveSetComponents[jj]).Points.Count; ii++)
+                        for (int ii = 0; ii < ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj]).Points.Count; ii++)
                         {
-                            temp = ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].Y;
-                            double temp2 = ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].X;
-                            ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].X = temp;
-                            ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].Y = temp2;
+                            temp = ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].Y;
+                            double temp2 = ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].X;
+                            ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].X = temp;
+                            ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].Y = temp2;
                         }
                     }
                 }
@@ -383,14 +383,14 @@ namespace SyroZo
                             ((ZedGraph.CurveItem)this.pointSetAdsorption[qq])[ii].X = temp2;
                         }
                     }
-                    for (int jj = 0; jj < this.curveSetComponents.Count; jj++)
+                    for (int jj = 0; jj < ModelFitOptimization.curveSetComponents.Count; jj++)
                     {
-                        for (int ii = 0; ii < ((ZedGraph.CurveItem)this.curveSetComponents[jj]).Points.Count; ii++)
+                        for (int ii = 0; ii < ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj]).Points.Count; ii++)
                         {
-                            temp = ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].X;
-                            double temp2 = ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].Y;
-                            ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].Y = temp;
-                            ((ZedGraph.CurveItem)this.curveSetComponents[jj])[ii].X = temp2;
+                            temp = ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].X;
+                            double temp2 = ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].Y;
+                            ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].Y = temp;
+                            ((ZedGraph.CurveItem)ModelFitOptimization.curveSetComponents[jj])[ii].X = temp2;
                         }
                     }
                 }

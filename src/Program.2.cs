@@ -10,7 +10,7 @@ using System.Globalization;
 
 namespace SyroZo
 {
-    static class Program
+    static partial class Program
     {
         internal static string SyroZoVersionNumber;
         internal static bool FreeMode;

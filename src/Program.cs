@@ -6,7 +6,7 @@ namespace SyroZo
     /// This form reads lastWindowSize, FreeMode, decimalSeparationStr and window placement values
     /// here.
     /// </summary>
-    static class Program
+    static partial class Program
     {
 
     }

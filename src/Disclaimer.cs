@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace SyroZo
+{
+    // PLACEHOLDER until its own issue lands.
+    public partial class Disclaimer : Form
+    {
+    }
+}

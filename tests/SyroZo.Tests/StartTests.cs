@@ -1,0 +1,24 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SyroZo.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainOpensWelcomeAndStartOpensSelectFile()
+        {
+            Ui.Start();
+            bool selectFileShown = false;
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeRun"));
+            Ui.OnDialog<SelectFile>(s => { selectFileShown = true; s.Close(); });
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new string[0] });
+            Assert.True(selectFileShown);
+            Assert.Equal("3.4", Program.SyroZoVersionNumber);
+            Assert.Empty(Ui.Messages);
+        }
+    }
+}
