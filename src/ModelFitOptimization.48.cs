@@ -11,7 +11,6 @@ namespace SyroZo
         private void InitializeComponentPart5() { }
         private void MakelistofpHincrements(double step, bool fastTrack) { }
         private void RevisetheTotalConcValues() { }
-        private void Solvedatagrid_aqueousGasesCoupled(int coupledIndex) { }
         private void DataGridAdsorptionDataToShowFit_CellContentClick(object sender, DataGridViewCellEventArgs e) { }
         private void DataGridAdsorptionDataToShowFit_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { }
         private void DataGridAdsorptionDataToShowFit_Leave(object sender, EventArgs e) { }

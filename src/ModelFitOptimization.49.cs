@@ -1,0 +1,8 @@
+namespace SyroZo
+{
+    // PLACEHOLDER until its own issue lands.
+    public partial class ModelFitOptimization
+    {
+        private void Solvedatagrid_aqueousGasesCoupled(int coupledIndex) { }
+    }
+}
