@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,8 +13,7 @@ namespace SyroZo.Tests
             Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeRun"));
             Ui.OnDialog<SelectFile>(s => { selectFileShown = true; s.Close(); });
             Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
-            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new string[0] });
+            Ui.RunMain();
             Assert.True(selectFileShown);
             Assert.Equal("3.4", Program.SyroZoVersionNumber);
             Assert.Empty(Ui.Messages);

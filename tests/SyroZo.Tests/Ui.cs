@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -21,12 +20,10 @@ namespace SyroZo.Tests
         static readonly List<KeyValuePair<Type, Action<Form>>> pending = new List<KeyValuePair<Type, Action<Form>>>();
         static Timer timer;
 
-        // Sets the program's folder to the test output folder, as Program.Main sets it to SyroZo.exe's.
+        // The first call runs Program.Main, closing its Welcome window at once, so that the
+        // program's own start-up has set Program's statics (folder, history, edition).
         public static void Start()
         {
-            Program.programApplicationRootDirectory = Path.GetDirectoryName(Application.ExecutablePath);
-            Program.windowMaximumWidth = 1600;
-            Program.windowMaximumHeight = 1000;
             Messages.Clear();
             pending.Clear();
             MessageAnswer = DialogResult.OK;
@@ -35,7 +32,17 @@ namespace SyroZo.Tests
                 timer = new Timer { Interval = 50 };
                 timer.Tick += Tick;
                 timer.Start();
+                OnDialog<Welcome>(w => w.Close());
+                RunMain();
+                Messages.Clear();
             }
+        }
+
+        // Runs Program.Main; it returns when its Welcome window closes.
+        public static void RunMain()
+        {
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new string[0] });
         }
 
         // Runs act on the next form of type T once it is shown.
