@@ -84,7 +84,7 @@ namespace SyroZo
                 }
                 else if (dr == System.Windows.Forms.DialogResult.OK)
                 {
-                    filePathGivenByUser = saveFile.FileName.Trim(); //fullname of the file
+                    filePathGivenByUser = saveFile.FileName.Trim().Replace('/', '\\'); //fullname of the file; Mono's dialog gives '/' paths
                     // Splits the full name at the last backslash. The path keeps the trailing
                     // backslash. For example, "C:\data\run1.fit" gives "C:\data\" here and
                     // "run1.fit" on the next line.
@@ -102,8 +102,8 @@ namespace SyroZo
                 toolTip18SecondsDirectory.SetToolTip(this.txtbxSyroZoDirectory, dirPath);
 
                 // following line causes SAVED_SyroZo_Files to be used as directory when the starting directory is used
-                if (dirPath == Program.programApplicationRootDirectory + "\\SAVED_SyroZo_Files" ||
-                    dirPath == Program.programApplicationRootDirectory + "\\SAVED_SyroZo_Files" + "\\")
+                if (dirPath == (Program.programApplicationRootDirectory + "\\SAVED_SyroZo_Files").Replace('/', '\\') ||
+                    dirPath == (Program.programApplicationRootDirectory + "\\SAVED_SyroZo_Files" + "\\").Replace('/', '\\'))
                     dirPath = "SAVED_SyroZo_Files";
                 txtbxSyroZoDirectory_old = dirPath;
                 txtbxSyroZoDirectory.Text = dirPath;

@@ -720,7 +720,8 @@ public partial class SelectFile : Form
      {
       // pick up some information for information box
 
-      fileFullAddressName = openFileDialog1.FileName;
+      // Mono's dialog gives '/' paths, and the code below splits on backslashes.
+      fileFullAddressName = openFileDialog1.FileName.Replace('/', '\\');
 
       // This keeps the trailing backslash, which is why the default-path test below ends in "\\".
       fileDirectoryName = fileFullAddressName.Remove(
@@ -731,7 +732,7 @@ public partial class SelectFile : Form
 
       toolTip18SecondsDirectory.SetToolTip(txtboxFileDirectory, fileDirectoryName);
 
-      if (Program.programApplicationRootDirectory + "\\SAVED_SyroZo_Files\\" == fileDirectoryName)
+      if ((Program.programApplicationRootDirectory + "\\SAVED_SyroZo_Files\\").Replace('/', '\\') == fileDirectoryName)
        {
         fileDirectoryName = "SAVED_SyroZo_Files";
         ckbUseDefaultSyroZoDirectory.Checked = true;

@@ -1,18 +1,27 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Xunit;
 
 namespace SyroZo.Tests
 {
     public class FilesTests
     {
+        // Starts the program as its user does: Main, then START on the Welcome window; act runs
+        // on the SelectFile window that START opens, and EXIT ends the program afterwards.
+        static void FromStart(System.Action<SelectFile> act)
+        {
+            Ui.Start();
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeRun"));
+            Ui.OnDialog<SelectFile>(act);
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new string[0] });
+        }
+
         [Fact]
         public void SelectFileReadsTheShippedDatabase()
         {
-            Ui.Start();
-            Welcome.newImportedFileForAddedSets = false;
-            var select = new SelectFile();
-            select.Show();
-            select.Close();
+            FromStart(s => s.Close());
             Assert.Equal(11, SelectFile.databasefileSize);
             Assert.Equal(11, SelectFile.dbuserdefined.Count);
             var solid = (List<string>)SelectFile.dbuserdefined[4];
