@@ -112,7 +112,7 @@ namespace SyroZo
 		private ArrayList listcomponent_listofOXIDIZEDspeciesMultiplier = new ArrayList();
 		private ArrayList listcomponent_listofSpeciesMultiplier = new ArrayList();
 		private List<bool> listspecies_redoxRxn = new List<bool>();
-		private List<int> altSpeciesID = new List<int>();
+		internal List<int> altSpeciesID = new List<int>();
 		private ArrayList pepHDiagramBoundaries = new ArrayList();
 		private ArrayList pepHDiagramBoundariesSL = new ArrayList();
 		private string originalEntrypeEh = "";
