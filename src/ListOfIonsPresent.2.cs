@@ -281,8 +281,8 @@ namespace SyroZo
 
             // Formulas that include groups such as (OH)2 are matched as whole strings, so data
             // rows must use this exact spelling.
-            listOfIons_toselect.Add("Ti(OH)2(2+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(22);
-            listOfIons_toselect.Add("Ti(3+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(22);
+            listOfIons_toselect.Add("Ti(OH)2(2+)"); listOfIons_toselectCharge.Add(2); listOfIons_elementsInvolved.Add(22);
+            listOfIons_toselect.Add("Ti(3+)"); listOfIons_toselectCharge.Add(3); listOfIons_elementsInvolved.Add(22);
 
             listOfIons_toselect.Add("V(5+)"); listOfIons_toselectCharge.Add(5); listOfIons_elementsInvolved.Add(23);
             listOfIons_toselect.Add("V(4+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(23);
@@ -327,12 +327,12 @@ namespace SyroZo
 
             listOfIons_toselect.Add("BrO3(-)"); listOfIons_toselectCharge.Add(-1); listOfIons_elementsInvolved.Add(35);
             listOfIons_toselect.Add("BrO(-)"); listOfIons_toselectCharge.Add(-1); listOfIons_elementsInvolved.Add(35);
-            listOfIons_toselect.Add("Br(-)"); listOfIons_toselectCharge.Add(-2); listOfIons_elementsInvolved.Add(35);
+            listOfIons_toselect.Add("Br(-)"); listOfIons_toselectCharge.Add(-1); listOfIons_elementsInvolved.Add(35);
 
             listOfIons_toselect.Add("Rb(+)"); listOfIons_toselectCharge.Add(1); listOfIons_elementsInvolved.Add(37);
             listOfIons_toselect.Add("Sr(2+)"); listOfIons_toselectCharge.Add(2); listOfIons_elementsInvolved.Add(38);
             listOfIons_toselect.Add("Y(3+)"); listOfIons_toselectCharge.Add(3); listOfIons_elementsInvolved.Add(39);
-            listOfIons_toselect.Add("Zr(4+)"); listOfIons_toselectCharge.Add(3); listOfIons_elementsInvolved.Add(40);
+            listOfIons_toselect.Add("Zr(4+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(40);
 
             listOfIons_toselect.Add("MoO4(2-)"); listOfIons_toselectCharge.Add(-2); listOfIons_elementsInvolved.Add(42);
 
@@ -349,7 +349,7 @@ namespace SyroZo
             listOfIons_toselect.Add("Sn(2+)"); listOfIons_toselectCharge.Add(2); listOfIons_elementsInvolved.Add(50);
             listOfIons_toselect.Add("Sn(OH)6(2-)"); listOfIons_toselectCharge.Add(-2); listOfIons_elementsInvolved.Add(50);
 
-            listOfIons_toselect.Add("SbOH(2+)"); listOfIons_toselectCharge.Add(3); listOfIons_elementsInvolved.Add(51);
+            listOfIons_toselect.Add("SbOH(2+)"); listOfIons_toselectCharge.Add(2); listOfIons_elementsInvolved.Add(51);
             listOfIons_toselect.Add("Sb(OH)6(-)"); listOfIons_toselectCharge.Add(-1); listOfIons_elementsInvolved.Add(51);
 
             listOfIons_toselect.Add("H2TeO4(2-)"); listOfIons_toselectCharge.Add(-2); listOfIons_elementsInvolved.Add(52);
@@ -398,7 +398,7 @@ namespace SyroZo
             // The actinide entries run in atomic-number order from 89 to 98. Elements with no
             // entry cannot be selected through the data, and they end up in the not-found lists in
             // the gas and redox passes.
-            listOfIons_toselect.Add("Ac(3+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(89);
+            listOfIons_toselect.Add("Ac(3+)"); listOfIons_toselectCharge.Add(3); listOfIons_elementsInvolved.Add(89);
             listOfIons_toselect.Add("Th(4+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(90);
             listOfIons_toselect.Add("Pa(OH)3(2+)"); listOfIons_toselectCharge.Add(2); listOfIons_elementsInvolved.Add(91);
             listOfIons_toselect.Add("Pa(4+)"); listOfIons_toselectCharge.Add(4); listOfIons_elementsInvolved.Add(91);

@@ -802,6 +802,9 @@ namespace SyroZo
             this.atomicNum_61.TabIndex = 265;
             this.atomicNum_61.Text = "61";
             this.atomicNum_61.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.atomicNum_61.Click += new System.EventHandler(this.Elem_AtNum_61_Click);
+            this.atomicNum_61.MouseEnter += new System.EventHandler(this.Elem_AtNum_61_MouseEnter);
+            this.atomicNum_61.MouseLeave += new System.EventHandler(this.Elem_AtNum_61_MouseLeave);
             // 
             // atomicNum_60
             // 
