@@ -606,8 +606,6 @@ namespace SyroZo
             // The counter, the grid row and the list entry advance together, so the row index and
             // the list index stay aligned.
             ++totalnumberofitemsaddedsofar;
-            dataGridItemsSelected.Rows.Add();
-            dataGridItemsSelected[0, totalnumberofitemsaddedsofar - 1].Value = dispnames;
             listofOthersAddedAOC.Add(new List<string>());
             int i = listofOthersAddedAOC.Count - 1;
             ((List<string>)listofOthersAddedAOC[i]).Add(dispnames);
@@ -615,6 +613,9 @@ namespace SyroZo
             ((List<string>)listofOthersAddedAOC[i]).Add(propernames);
             ((List<string>)listofOthersAddedAOC[i]).Add(formulas);
             ((List<string>)listofOthersAddedAOC[i]).Add(formweights);
+            // The row is added with its name and after the list entry: Mono raises CellEnter for
+            // the new row, which reads both.
+            dataGridItemsSelected.Rows.Add(dispnames);
             // Selects the new entry so Delete removes it directly.
             currentrow = i;
             dataGridItemsSelected.ClearSelection();
