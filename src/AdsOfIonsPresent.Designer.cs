@@ -437,6 +437,7 @@ namespace SyroZo
             this.dataGridAds_fpH.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridAds_fpH_CellMouseEnter);
             this.dataGridAds_fpH.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DataGridAds_fpH_RowsAdded);
             this.dataGridAds_fpH.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DataGridAds_fpH_KeyUp);
+            this.dataGridAds_fpH.Enter += new System.EventHandler(this.DataGridAds_fpH_Enter);
             this.dataGridAds_fpH.Leave += new System.EventHandler(this.DataGridAds_fpH_Leave);
             // 
             // dataGridViewTextBoxColumn1

@@ -34,7 +34,9 @@ namespace SyroZo
         public bool ignorerevisefpHDataandGraphAreas;
         public bool ignorecellentery;
         public bool ignorecellleave;
-        public bool ignoreAllOnRowInsert;
+        // True until Load: Mono raises the data grid's CellEnter when its handle is created,
+        // before Load has built the lists and curves that handler reads.
+        public bool ignoreAllOnRowInsert = true;
         /// <summary>
         /// Working copy of the current set's ions, one ArrayList of strings per ion. It is edited
         /// here and written back to ControlCenter only by Done. Layout: [0] ion name, [1]
@@ -1395,8 +1397,18 @@ namespace SyroZo
 
 
 
+        /// <summary>
+        /// Mono raises CellEnter and CellLeave only when the current cell changes, not when the
+        /// grid gets or loses focus as .NET does; Enter and Leave raise them for the current cell.
+        /// </summary>
+        private void DataGridAds_fpH_Enter(object sender, EventArgs e)
+        {
+            if (dataGridAds_fpH.CurrentCell != null) DataGridAds_fpH_CellEnter(sender, new DataGridViewCellEventArgs(dataGridAds_fpH.CurrentCell.ColumnIndex, dataGridAds_fpH.CurrentCell.RowIndex));
+        }
+
         private void DataGridAds_fpH_Leave(object sender, EventArgs e)
         {
+            if (dataGridAds_fpH.CurrentCell != null) DataGridAds_fpH_CellLeave(sender, new DataGridViewCellEventArgs(dataGridAds_fpH.CurrentCell.ColumnIndex, dataGridAds_fpH.CurrentCell.RowIndex));
             dataGridAds_fpH.EndEdit();
 
             // Insert, Delete and Clear work on fpHRowID and the raw list, so the trimming and
