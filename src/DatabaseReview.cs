@@ -1917,11 +1917,12 @@ namespace SyroZo
 
             // Add id tags to first elemnet in ArrayList
             userdefineddbTemp.Clear();
-            // Position i gets ID i + 1 in [0]; the other items are copied unchanged.
+            // Position i gets ID i + 1 in [0], keeping the "-" of a blocked entry; the other items
+            // are copied unchanged.
             for (int i = 0; i < databaseSize; i++)
             {
                 userdefineddbTemp.Add(new List<string>());
-                (userdefineddbTemp[i] as List<string>).Add((i + 1).ToString());
+                (userdefineddbTemp[i] as List<string>).Add(((userdefineddbTemptemp[i] as List<string>)[0].Trim().StartsWith("-") ? "-" : "") + (i + 1).ToString());
                 for (int n = 1; n < (userdefineddbTemptemp[i] as List<string>).Count; n++)
                 {
                     thistext2 = (userdefineddbTemptemp[i] as List<string>)[n];

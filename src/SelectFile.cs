@@ -187,12 +187,12 @@ public partial class SelectFile : Form
                 databasefileSaveOnMonth_m = str1.Substring(str1.IndexOf(":=") + 2).Trim();
                }
              else
-            if (str1.StartsWith("Last use-of-reaction update timestamp:="))
+            if (str1.StartsWith("Last do-not-use-reaction update timestamp:="))
                {
                 databaseUseOptionEditedOn = str1.Substring(str1.IndexOf(":=") + 2).Trim();
                }
              else
-            if (str1.StartsWith("Last use-of-reaction update timestamp_m:="))
+            if (str1.StartsWith("Last do-not-use-reaction update timestamp_m:="))
                {
                 databaseUseOptionEditedOn_m = str1.Substring(str1.IndexOf(":=") + 2).Trim();
                }
