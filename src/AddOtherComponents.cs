@@ -613,8 +613,8 @@ namespace SyroZo
             ((List<string>)listofOthersAddedAOC[i]).Add(propernames);
             ((List<string>)listofOthersAddedAOC[i]).Add(formulas);
             ((List<string>)listofOthersAddedAOC[i]).Add(formweights);
-            // The row is added with its name and after the list entry: Mono raises CellEnter for
-            // the new row, which reads both.
+            // The row is added after the list entry: Mono raises CellEnter for the new row, which
+            // reads it.
             dataGridItemsSelected.Rows.Add(dispnames);
             // Selects the new entry so Delete removes it directly.
             currentrow = i;
@@ -660,7 +660,9 @@ namespace SyroZo
             // other row clears all five boxes.
             if (currentrow > -1 && currentrow < dataGridItemsSelected.RowCount - 1)
             {
-                string x = dataGridItemsSelected[0, currentrow].Value.ToString();
+                // Convert, not ToString: Mono raises CellEnter for a row being added, before its
+                // name is in the cell.
+                string x = Convert.ToString(dataGridItemsSelected[0, currentrow].Value);
             }
             else { txtBxDisplayName.Text = "";
                 txtBxCharge.Text = "";
