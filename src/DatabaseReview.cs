@@ -930,6 +930,7 @@ namespace SyroZo
             this.rxnGridSummary.TabIndex = 26;
             this.rxnGridSummary.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.rxnGridSummary_CellContentClick);
             this.rxnGridSummary.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.rxnGridSummary_RowEnter);
+            this.rxnGridSummary.Enter += new System.EventHandler(this.rxnGridSummary_Enter);
             // 
             // Column1
             // 
@@ -2382,6 +2383,15 @@ namespace SyroZo
             }
 
             showReactionText(true, currentgridRowIDnumber - 1);
+        }
+
+
+
+        // Mono raises no RowEnter when the grid gets focus, as .NET does; this raises it for the
+        // current row, so the details show the selected reaction.
+        private void rxnGridSummary_Enter(object sender, System.EventArgs e)
+        {
+            if (rxnGridSummary.CurrentCell != null) rxnGridSummary_RowEnter(sender, new System.Windows.Forms.DataGridViewCellEventArgs(rxnGridSummary.CurrentCell.ColumnIndex, rxnGridSummary.CurrentCell.RowIndex));
         }
 
 
