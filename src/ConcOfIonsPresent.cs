@@ -25,7 +25,8 @@ namespace SyroZo
         bool ignorerevisefpHDataandGraphAreas;
         bool ignorecellentery;
         bool ignorecellleave;
-        bool ignoreAllOnRowInsert;
+        // Starts set: Mono enters the f(pH) grid's new row before Load has built the plot; Load clears it.
+        bool ignoreAllOnRowInsert = true;
         string strValueOld;
         string stoichiometry_ion;
         bool editstoichiometry_inprogress;
@@ -292,7 +293,7 @@ namespace SyroZo
                 else
                 {
                     dataGridIonsConcPresent[1, count].Value = tempActivity;
-                    dataGridIonsConcPresent[3, count].Value = tempThermodynamicConstLog;
+                    dataGridIonsConcPresent[3, count].Value = tempThermodynamicConstLog == "True"; // a bool: Mono draws a text "True" unchecked
                 }
 
 
