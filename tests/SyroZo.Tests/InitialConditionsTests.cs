@@ -1,0 +1,212 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SyroZo.Tests
+{
+    public class InitialConditionsTests
+    {
+        [Fact]
+        public void TotalConcentrationKeptAfterDoneWithOHRebalanced()
+        {
+            Run(f =>
+            {
+                var grid = Ui.Find<DataGridView>(f, "dataGridIonsConcPresent");
+                EditCell(grid, 1, 2, "2");
+                Assert.Equal("4", grid[2, 1].Value);
+                Ui.Click(f, "btnDone");
+            }, f =>
+            {
+                Assert.Equal("2", Ui.Find<DataGridView>(f, "dataGridIonsConcPresent")[1, 2].Value);
+                Ui.Click(f, "btnCancel");
+            });
+            Assert.Equal("2", Ion(2)[8]);
+            Assert.Equal("4", Ion(1)[4]);
+            Assert.Equal("0", Ion(0)[4]);
+        }
+
+        [Fact]
+        public void FpHTableIsPlottedAndKeptForTheSaveFile()
+        {
+            Run(f =>
+            {
+                var grid = Ui.Find<DataGridView>(f, "dataGridIonsConcPresent");
+                var fpH = Ui.Find<DataGridView>(f, "dataGridIonsConc_fpH");
+                ClickCell(grid, 3, 3);
+                Assert.True(fpH.Visible);
+                EditCell(fpH, 1, 0, "5");
+                EditCell(fpH, 2, 0, "0.1");
+                EditCell(fpH, 1, 1, "7");
+                EditCell(fpH, 2, 1, "0.2");
+                Raise(fpH, "OnLeave", EventArgs.Empty);
+                Assert.Equal(2, Ui.Find<ZedGraph.ZedGraphControl>(f, "zedGraphfpH").GraphPane.CurveList[0].Points.Count);
+                Assert.Equal("f(pH)", grid[2, 3].Value);
+                Ui.Click(f, "btnDone");
+            }, f =>
+            {
+                Assert.Equal(true, Ui.Find<DataGridView>(f, "dataGridIonsConcPresent")[3, 3].Value);
+                Ui.Click(f, "btnCancel");
+            });
+            Assert.Equal(new[] { "Cl(-)", "-1", "inorg", "True", "0", "2", "True", " ", "0", "5", "0.1", "7", "0.2" }, Ion(3));
+        }
+
+        [Fact]
+        public void FixedIonicStrengthAndTemperatureKept()
+        {
+            Run(f =>
+            {
+                Ui.Click(f, "radiobtnCalculateIonicStr");
+                Ui.Click(f, "btnDone");
+            }, f =>
+            {
+                Assert.True(Ui.Find<RadioButton>(f, "radiobtnCalculateIonicStr").Checked);
+                Ui.Click(f, "radiobtnUseFixedIonicStr");
+                Type(Ui.Find<TextBox>(f, "txtBxIonicStrengthValue"), "0.05");
+                Type(Ui.Find<TextBox>(f, "txtbxTemperature"), "30");
+                Ui.Click(f, "btnDone");
+            });
+            Assert.True(ControlCenter.ionicStrengthFixed[0]);
+            Assert.Equal("0.05", ControlCenter.ionicStrengthFixedValue[0]);
+            Assert.Equal("30", ControlCenter.temperature[0]);
+        }
+
+        [Fact]
+        public void AcidAutoTitrationIsCheckedSetUpAndReloaded()
+        {
+            Run(f =>
+            {
+                var components = Ui.Find<ComboBox>(f, "cmbBxTitrantComponents");
+                Ui.Click(f, "btnEditAutoTitrate");
+                Type(Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded"), "HCl");
+                Type(Ui.Find<TextBox>(f, "txtBxTitrantConcentration"), "0.1");
+                components.SelectedItem = "H(+)";
+                ClickLink(f, "lkLblComponentAdd");
+                Ui.Click(f, "btnADDAutoTitrate");
+                Assert.Equal("Acid titrant is not charge neutral.: Acid titrant must have a net zero charge\r\nin order to activate this Auto-Titrate option.\r\n\r\nCharge = 1", Ui.Messages[0]);
+                components.SelectedItem = "Cl(-)";
+                ClickLink(f, "lkLblComponentAdd");
+                Ui.Click(f, "btnADDAutoTitrate");
+                Ui.Click(f, "btnDone");
+            }, f =>
+            {
+                Assert.Equal("Auto-Titrate is ON", Ui.Find<Label>(f, "lblAutoTitrateStatus").Text);
+                Assert.Equal("HCl", Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded").Text);
+                Assert.Equal("Formula of Titrant:   HCl", Ui.Find<Label>(f, "lblFormulaOfTitrant").Text);
+                Ui.Click(f, "btnCancel");
+            });
+            var titrant = (ArrayList)ControlCenter.currentsettings_titrantInfo[0];
+            Assert.Equal("True", ((List<string>)titrant[0])[0]);
+            Assert.Equal(new[] { "acid", "HCl", "HCl", "0.1", ControlCenter.concDataUnits, "", "", "H(+)", "1", "Cl(-)", "1" }, (List<string>)titrant[1]);
+            Assert.Single(Ui.Messages);
+        }
+
+        [Fact]
+        public void RejectedConcentrationAndTemperatureShowTheirMessageAndChangeNothing()
+        {
+            Run(f =>
+            {
+                EditCell(Ui.Find<DataGridView>(f, "dataGridIonsConcPresent"), 1, 2, "abc");
+                Type(Ui.Find<TextBox>(f, "txtbxTemperature"), "150");
+                Assert.Equal("25", Ui.Find<TextBox>(f, "txtbxTemperature").Text);
+                Ui.Click(f, "btnDone");
+            });
+            Assert.Equal(new[] {
+                "Value ignored: Ignoring value entered for species Ca(2+).\r\n\r\nThe value [ abc ] is not a valid number.\r\nPrevious value [ 0 ] reentered.",
+                "Value ignored: The temperature value must be between 0 and 100 °C.\r\nPrevious value [ 25 ] reentered." }, Ui.Messages);
+            Assert.Equal("0", Ion(2)[8]);
+            Assert.Equal("25", ControlCenter.temperature[0]);
+        }
+
+        [Fact]
+        public void CancelLeavesTheSetUnchanged()
+        {
+            Run(f =>
+            {
+                EditCell(Ui.Find<DataGridView>(f, "dataGridIonsConcPresent"), 1, 2, "3");
+                Type(Ui.Find<TextBox>(f, "txtbxTemperature"), "40");
+                Ui.Click(f, "btnCancel");
+            });
+            Assert.Equal("0", Ion(2)[8]);
+            Assert.Equal("0", Ion(1)[4]);
+            Assert.Equal("25", ControlCenter.temperature[0]);
+        }
+
+        // Runs the program from its start to a new exercise's Control Center, lists Ca(2+) and
+        // Cl(-) beside H(+) and OH(-) as step 1 does, and opens "2 Initial conditions" once per
+        // visit. A visit that fails closes the window, and its failure is raised at the end.
+        static void Run(params Action<ConcOfIonsPresent>[] visits)
+        {
+            Exception failure = null;
+            Ui.Start();
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeRun"));
+            Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnCreateNewFile"));
+            foreach (var visit in visits)
+            {
+                Ui.OnDialog<ControlCenter>(c =>
+                {
+                    if (Set().Count == 2) { AddIon("Ca(2+)", "2"); AddIon("Cl(-)", "-1"); }
+                    Ui.Click(c, "btnEnterIonConcPresent");
+                });
+                Ui.OnDialog<ConcOfIonsPresent>(f =>
+                {
+                    try { visit(f); }
+                    catch (Exception e) { failure = failure ?? e; f.Close(); }
+                });
+            }
+            Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnClose"));
+            Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnCancel"));
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
+            Ui.RunMain();
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        static ArrayList Set() { return (ArrayList)ControlCenter.concDataListAll[ControlCenter.currentSetNumber]; }
+
+        static List<string> Ion(int row) { return (List<string>)Set()[row]; }
+
+        static void AddIon(string id, string charge)
+        {
+            Set().Add(new List<string> { id, charge, "inorg", "False", "0", "0", "True", " ", "0" });
+        }
+
+        // Types into a cell as a user does: enter the cell, edit it, move on to column 0.
+        static void EditCell(DataGridView grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid[col, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.CurrentCell = grid[0, row];
+        }
+
+        // Clicks a cell's content as a user does: the cell becomes current, then its content is
+        // clicked (a check box toggles).
+        static void ClickCell(DataGridView grid, int col, int row)
+        {
+            grid.CurrentCell = grid[col, row];
+            Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(col, row));
+        }
+
+        static void Type(TextBox box, string text)
+        {
+            Raise(box, "OnEnter", EventArgs.Empty);
+            box.Text = text;
+            Raise(box, "OnLeave", EventArgs.Empty);
+        }
+
+        static void ClickLink(Form form, string name)
+        {
+            var link = Ui.Find<LinkLabel>(form, name);
+            Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+        }
+
+        static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+    }
+}
