@@ -138,7 +138,7 @@ namespace SyroZo
             // 
             this.lblSolidName.AutoSize = true;
             this.lblSolidName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSolidName.Location = new System.Drawing.Point(12, 80);
+            this.lblSolidName.Location = new System.Drawing.Point(12, 118);
             this.lblSolidName.Name = "lblSolidName";
             this.lblSolidName.Size = new System.Drawing.Size(360, 20);
             this.lblSolidName.TabIndex = 3;
@@ -148,7 +148,7 @@ namespace SyroZo
             // 
             this.labelSolidAmount.AutoSize = true;
             this.labelSolidAmount.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelSolidAmount.Location = new System.Drawing.Point(12, 118);
+            this.labelSolidAmount.Location = new System.Drawing.Point(12, 156);
             this.labelSolidAmount.Name = "labelSolidAmount";
             this.labelSolidAmount.Size = new System.Drawing.Size(150, 20);
             this.labelSolidAmount.TabIndex = 4;
@@ -157,7 +157,7 @@ namespace SyroZo
             // txtBxSolidAmount
             // 
             this.txtBxSolidAmount.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtBxSolidAmount.Location = new System.Drawing.Point(180, 115);
+            this.txtBxSolidAmount.Location = new System.Drawing.Point(180, 153);
             this.txtBxSolidAmount.Name = "txtBxSolidAmount";
             this.txtBxSolidAmount.Size = new System.Drawing.Size(100, 27);
             this.txtBxSolidAmount.TabIndex = 5;
@@ -167,7 +167,7 @@ namespace SyroZo
             // 
             this.chkBxSolidInfinite.AutoSize = true;
             this.chkBxSolidInfinite.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkBxSolidInfinite.Location = new System.Drawing.Point(300, 118);
+            this.chkBxSolidInfinite.Location = new System.Drawing.Point(300, 156);
             this.chkBxSolidInfinite.Name = "chkBxSolidInfinite";
             this.chkBxSolidInfinite.Size = new System.Drawing.Size(220, 21);
             this.chkBxSolidInfinite.TabIndex = 6;
@@ -184,7 +184,7 @@ namespace SyroZo
             this.btnAdd.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(185)))), ((int)(((byte)(197)))), ((int)(((byte)(220)))));
             this.btnAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnAdd.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnAdd.Location = new System.Drawing.Point(12, 155);
+            this.btnAdd.Location = new System.Drawing.Point(12, 193);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(150, 40);
             this.btnAdd.TabIndex = 7;
@@ -202,7 +202,7 @@ namespace SyroZo
             this.btnRemove.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(185)))), ((int)(((byte)(197)))), ((int)(((byte)(220)))));
             this.btnRemove.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnRemove.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnRemove.Location = new System.Drawing.Point(180, 155);
+            this.btnRemove.Location = new System.Drawing.Point(180, 193);
             this.btnRemove.Name = "btnRemove";
             this.btnRemove.Size = new System.Drawing.Size(150, 40);
             this.btnRemove.TabIndex = 8;
@@ -221,13 +221,13 @@ namespace SyroZo
             this.ColumnAmount,
             this.ColumnGrams,
             this.ColumnInfinite});
-            this.dataGridSolidsPresent.Location = new System.Drawing.Point(12, 210);
+            this.dataGridSolidsPresent.Location = new System.Drawing.Point(12, 245);
             this.dataGridSolidsPresent.MultiSelect = false;
             this.dataGridSolidsPresent.Name = "dataGridSolidsPresent";
             this.dataGridSolidsPresent.ReadOnly = true;
             this.dataGridSolidsPresent.RowHeadersVisible = false;
             this.dataGridSolidsPresent.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridSolidsPresent.Size = new System.Drawing.Size(612, 150);
+            this.dataGridSolidsPresent.Size = new System.Drawing.Size(612, 145);
             this.dataGridSolidsPresent.TabIndex = 9;
             this.dataGridSolidsPresent.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridSolidsPresent_CellEnter);
             // 
@@ -264,11 +264,11 @@ namespace SyroZo
             // 
             this.chkBxAllowPpt.AutoSize = true;
             this.chkBxAllowPpt.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkBxAllowPpt.Location = new System.Drawing.Point(12, 375);
+            this.chkBxAllowPpt.Location = new System.Drawing.Point(12, 80);
             this.chkBxAllowPpt.Name = "chkBxAllowPpt";
             this.chkBxAllowPpt.Size = new System.Drawing.Size(300, 24);
             this.chkBxAllowPpt.TabIndex = 10;
-            this.chkBxAllowPpt.Text = "Allow solids to precipitate";
+            this.chkBxAllowPpt.Text = "Allow solids: present and precipitating";
             this.chkBxAllowPpt.UseVisualStyleBackColor = true;
             this.chkBxAllowPpt.CheckedChanged += new System.EventHandler(this.chkBxAllowPpt_CheckedChanged);
             // 

@@ -82,6 +82,7 @@ namespace SyroZo
             rdBtnPptOnlyListed.Checked = pptoptions[2];
             rdBtnPptAllExceptListed.Checked = pptoptions[3];
             grpBxPptOptions.Enabled = pptoptions[0];
+            btnAdd.Enabled = pptoptions[0];
 
             // A listed name the database no longer holds stays on the list, so Done keeps it.
             foreach (string listed in (List<string>)ControlCenter.currentsettings_solidspptlist[ControlCenter.currentSetNumber])
@@ -236,18 +237,25 @@ namespace SyroZo
             SelectSolid(solid[0]);
         }
 
+        /// <summary>
+        /// Takes back the pick of row i. A solid picked both here and by a redox couple stays as
+        /// the couple added it.
+        /// </summary>
+        private void RemoveSolid(int i)
+        {
+            if (((List<string>)solidsPresentSP[i])[4] == "3")
+                solidsPresentSP[i] = new List<string>() { ((List<string>)solidsPresentSP[i])[0], "0", "0", "False", "2" };
+            else if (((List<string>)solidsPresentSP[i])[4] == "1")
+                solidsPresentSP.RemoveAt(i);
+        }
+
         private void btnRemove_Click(object sender, EventArgs e)
         {
             string name = selectedSolid;
             int i = FindSolid(name);
-            if (i < 0 || ((List<string>)solidsPresentSP[i])[4] == "2")
+            if (i < 0)
                 return;
-
-            // A solid picked both here and by a redox couple stays as the couple added it.
-            if (((List<string>)solidsPresentSP[i])[4] == "3")
-                solidsPresentSP[i] = new List<string>() { name, "0", "0", "False", "2" };
-            else
-                solidsPresentSP.RemoveAt(i);
+            RemoveSolid(i);
             ShowSolidsPresent();
             SelectSolid(name);
         }
@@ -255,6 +263,7 @@ namespace SyroZo
         private void chkBxAllowPpt_CheckedChanged(object sender, EventArgs e)
         {
             grpBxPptOptions.Enabled = chkBxAllowPpt.Checked;
+            btnAdd.Enabled = chkBxAllowPpt.Checked;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -268,6 +277,14 @@ namespace SyroZo
         {
             int set = ControlCenter.currentSetNumber;
             bool isChanged = false;
+
+            // A project file holds the solids present only while solids are allowed (option 0),
+            // so without it the picks made here are taken back.
+            if (!chkBxAllowPpt.Checked)
+            {
+                for (int i = solidsPresentSP.Count - 1; i > -1; i--)
+                    RemoveSolid(i);
+            }
 
             // Rows are compared as joined text, field by field.
             ArrayList solidsPresent = (ArrayList)ControlCenter.currentsettings_solidsPresent[set];
