@@ -286,7 +286,7 @@ namespace SyroZo
                     RemoveSolid(i);
             }
 
-            // Rows are compared as joined text, field by field.
+            // Rows are compared by their joined text.
             ArrayList solidsPresent = (ArrayList)ControlCenter.currentsettings_solidsPresent[set];
             if (solidsPresent.Count != solidsPresentSP.Count)
                 isChanged = true;
