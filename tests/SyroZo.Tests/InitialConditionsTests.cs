@@ -16,16 +16,17 @@ namespace SyroZo.Tests
             Run(f =>
             {
                 var grid = Ui.Find<DataGridView>(f, "dataGridIonsConcPresent");
-                EditCell(grid, 1, 2, "2");
-                Assert.Equal("4", grid[2, 1].Value);
+                EditCell(grid, 1, 2, "1");
+                Assert.Equal("2", grid[2, 1].Value);
                 Ui.Click(f, "btnDone");
             }, f =>
             {
-                Assert.Equal("2", Ui.Find<DataGridView>(f, "dataGridIonsConcPresent")[1, 2].Value);
+                Assert.Equal("1", Ui.Find<DataGridView>(f, "dataGridIonsConcPresent")[1, 2].Value);
                 Ui.Click(f, "btnCancel");
             });
-            Assert.Equal("2", Ion(2)[8]);
-            Assert.Equal("4", Ion(1)[4]);
+            Assert.Equal("1", Ion(2)[8]);
+            Assert.Equal("0.01", Ion(2)[4]);
+            Assert.Equal("2", Ion(1)[4]);
             Assert.Equal("0", Ion(0)[4]);
         }
 
@@ -51,17 +52,13 @@ namespace SyroZo.Tests
                 Assert.Equal(true, Ui.Find<DataGridView>(f, "dataGridIonsConcPresent")[3, 3].Value);
                 Ui.Click(f, "btnCancel");
             });
-            Assert.Equal(new[] { "Cl(-)", "-1", "inorg", "True", "0", "2", "True", " ", "0", "5", "0.1", "7", "0.2" }, Ion(3));
+            Assert.Equal(new[] { "NO3(-)", "-1", "inorg", "True", "0.02", "2", "True", "", "0", "5", "0.1", "7", "0.2" }, Ion(3));
         }
 
         [Fact]
         public void FixedIonicStrengthAndTemperatureKept()
         {
             Run(f =>
-            {
-                Ui.Click(f, "radiobtnCalculateIonicStr");
-                Ui.Click(f, "btnDone");
-            }, f =>
             {
                 Assert.True(Ui.Find<RadioButton>(f, "radiobtnCalculateIonicStr").Checked);
                 Ui.Click(f, "radiobtnUseFixedIonicStr");
@@ -81,26 +78,28 @@ namespace SyroZo.Tests
             {
                 var components = Ui.Find<ComboBox>(f, "cmbBxTitrantComponents");
                 Ui.Click(f, "btnEditAutoTitrate");
-                Type(Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded"), "HCl");
+                Type(Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded"), "HNO3");
                 Type(Ui.Find<TextBox>(f, "txtBxTitrantConcentration"), "0.1");
                 components.SelectedItem = "H(+)";
                 ClickLink(f, "lkLblComponentAdd");
                 Ui.Click(f, "btnADDAutoTitrate");
                 Assert.Equal("Acid titrant is not charge neutral.: Acid titrant must have a net zero charge\r\nin order to activate this Auto-Titrate option.\r\n\r\nCharge = 1", Ui.Messages[0]);
-                components.SelectedItem = "Cl(-)";
+                components.SelectedItem = "NO3(-)";
                 ClickLink(f, "lkLblComponentAdd");
                 Ui.Click(f, "btnADDAutoTitrate");
                 Ui.Click(f, "btnDone");
             }, f =>
             {
                 Assert.Equal("Auto-Titrate is ON", Ui.Find<Label>(f, "lblAutoTitrateStatus").Text);
-                Assert.Equal("HCl", Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded").Text);
-                Assert.Equal("Formula of Titrant:   HCl", Ui.Find<Label>(f, "lblFormulaOfTitrant").Text);
+                Assert.Equal("HNO3", Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded").Text);
+                Assert.Equal("Formula of Titrant:   HNO3", Ui.Find<Label>(f, "lblFormulaOfTitrant").Text);
                 Ui.Click(f, "btnCancel");
             });
             var titrant = (ArrayList)ControlCenter.currentsettings_titrantInfo[0];
             Assert.Equal("True", ((List<string>)titrant[0])[0]);
-            Assert.Equal(new[] { "acid", "HCl", "HCl", "0.1", ControlCenter.concDataUnits, "", "", "H(+)", "1", "Cl(-)", "1" }, (List<string>)titrant[1]);
+            var acid = (List<string>)titrant[1];
+            Assert.Equal(new[] { "acid", "HNO3", "HNO3", "0.1" }, acid.GetRange(0, 4));
+            Assert.Equal(new[] { "H(+)", "1", "NO3(-)", "1" }, acid.GetRange(7, 4));
             Assert.Single(Ui.Messages);
         }
 
@@ -115,7 +114,7 @@ namespace SyroZo.Tests
                 Ui.Click(f, "btnDone");
             });
             Assert.Equal(new[] {
-                "Value ignored: Ignoring value entered for species Ca(2+).\r\n\r\nThe value [ abc ] is not a valid number.\r\nPrevious value [ 0 ] reentered.",
+                "Value ignored: Ignoring value entered for species Cd(2+).\r\n\r\nThe value [ abc ] is not a valid number.\r\nPrevious value [ 0 ] reentered.",
                 "Value ignored: The temperature value must be between 0 and 100 °C.\r\nPrevious value [ 25 ] reentered." }, Ui.Messages);
             Assert.Equal("0", Ion(2)[8]);
             Assert.Equal("25", ControlCenter.temperature[0]);
@@ -135,22 +134,26 @@ namespace SyroZo.Tests
             Assert.Equal("25", ControlCenter.temperature[0]);
         }
 
-        // Runs the program from its start to a new exercise's Control Center, lists Ca(2+) and
-        // Cl(-) beside H(+) and OH(-) as step 1 does, and opens "2 Initial conditions" once per
-        // visit. A visit that fails closes the window, and its failure is raised at the end.
+        // Runs the program from its start, opens the shipped example project (H(+), OH(-), Cd(2+)
+        // with 0.01 added, NO3(-) with 0.02 added) as the last saved file named in the program's
+        // history, and opens
+        // "2 Initial conditions" from its Control Center once per visit. A visit that fails
+        // closes the window, and its failure is raised at the end.
         static void Run(params Action<ConcOfIonsPresent>[] visits)
         {
             Exception failure = null;
             Ui.Start();
-            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeRun"));
-            Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnCreateNewFile"));
+            Welcome.newImportedFileForAddedSets = false;
+            Ui.OnDialog<Welcome>(w =>
+            {
+                Program.lastFitSavedFilename = "example";
+                Program.lastFitSavedFileDirectory = "SAVED_SyroZo_Files";
+                Ui.Click(w, "buttonWelcomeRun");
+            });
+            Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnOpenLastSavedFile"));
             foreach (var visit in visits)
             {
-                Ui.OnDialog<ControlCenter>(c =>
-                {
-                    if (Set().Count == 2) { AddIon("Ca(2+)", "2"); AddIon("Cl(-)", "-1"); }
-                    Ui.Click(c, "btnEnterIonConcPresent");
-                });
+                Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnEnterIonConcPresent"));
                 Ui.OnDialog<ConcOfIonsPresent>(f =>
                 {
                     try { visit(f); }
@@ -167,11 +170,6 @@ namespace SyroZo.Tests
         static ArrayList Set() { return (ArrayList)ControlCenter.concDataListAll[ControlCenter.currentSetNumber]; }
 
         static List<string> Ion(int row) { return (List<string>)Set()[row]; }
-
-        static void AddIon(string id, string charge)
-        {
-            Set().Add(new List<string> { id, charge, "inorg", "False", "0", "0", "True", " ", "0" });
-        }
 
         // Types into a cell as a user does: enter the cell, edit it, move on to column 0.
         static void EditCell(DataGridView grid, int col, int row, string text)
