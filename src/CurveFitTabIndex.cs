@@ -13,11 +13,12 @@ namespace SyroZo
         Titration = 9
     }
 
-    // Graph views of the model fit window, compared with lastgraphshown.
+    // Graph views of the model fit window, compared with lastgraphshown: the two tabs that show
+    // the fit graph, the fitted curves (model optimization) and the data analysis.
     internal enum lastGraphDrawnOption
     {
-        AdsorpData = 3,
-        AdsorpCur = 4
+        AdsorpCur = 0,
+        AdsorpData = 3
     }
 
     // Slots of the error curve lists: the gases graph's slot.

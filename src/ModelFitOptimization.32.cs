@@ -224,7 +224,9 @@ namespace SyroZo
 			((LineItem)curveSetIerror_Results[1]).IsVisible = Program.showIerror;
 
 			dataGridfpHOD_Adsorbed.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-			dataGridfpHOD_Adsorbed.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders );
+			// Mono's grid refuses to fit the row headers of a grid that has no rows yet.
+			if (dataGridfpHOD_Adsorbed.RowCount > 0)
+				dataGridfpHOD_Adsorbed.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToDisplayedHeaders );
 
 			// When only aqueous speciation was run there is no adsorption plot to redraw.
 			if (! ControlCenter.runAqueousSpeciationOnly[ControlCenter.currentSetNumber]) {

@@ -262,18 +262,23 @@ namespace SyroZo
         }
 
         /// <summary>
-        /// The point tool tip of every result graph: the curve label, then the point's value on
-        /// each axis under that axis's title, which names pH and the units in use, for example
-        /// "pH = 7" and "Adsorption, mol/L = 0.0012".
+        /// The point tool tip of every result graph: the curve label (data points have none),
+        /// then the point's value on each axis under that axis's title, which names pH and the
+        /// units in use, for example "pH = 7" and "Adsorption, mol/L = 0.0012".
         /// </summary>
         private string PointValueText(GraphPane pane, CurveItem curve, int iPt)
         {
+            string text = "";
             string yTitle = pane.YAxis.Title.Text;
+            if (curve.Label.Text != "")
+            {
+                text = curve.Label.Text + "\r\n";
+            }
             if (curve.IsY2Axis)
             {
                 yTitle = pane.Y2Axis.Title.Text;
             }
-            return curve.Label.Text + "\r\n" + pane.XAxis.Title.Text + " = " + curve[iPt].X.ToString("G5") + "\r\n" + yTitle + " = " + curve[iPt].Y.ToString("G5");
+            return text + pane.XAxis.Title.Text + " = " + curve[iPt].X.ToString("G5") + "\r\n" + yTitle + " = " + curve[iPt].Y.ToString("G5");
         }
 
         private string ZedGraphAdsOptimize_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)

@@ -1053,7 +1053,7 @@ namespace SyroZo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(240)))), ((int)(((byte)(235)))));
-            this.ClientSize = new System.Drawing.Size(1201, 784);
+            this.ClientSize = new System.Drawing.Size(1184, 761);
             this.Controls.Add(this.panelBottomgraphs);
             this.Controls.Add(this.paneltop);
             this.ForeColor = System.Drawing.Color.Black;

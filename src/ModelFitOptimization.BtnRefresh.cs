@@ -80,7 +80,7 @@ namespace SyroZo {
             }
 
             else if(lastgraphshown == (int)lastGraphDrawnOption.AdsorpCur || lastgraphshown == (int)lastGraphDrawnOption.AdsorpData) {
-                zedGraphAdsorption.ZoomOutAll(zgAdsorptionResults);
+                zedGraphAdsOptimize.ZoomOutAll(zgModelFit);
                 EditAdsorptionGraphXYaxis();
                 PlotODAdsorption();
             }

@@ -325,9 +325,14 @@ namespace SyroZo
     /// </summary>
     internal static string adsorptionUnits_exportData;
 
-    // use WinAPI to query key states
-    [DllImport("User32.dll")]
-    static extern short GetAsyncKeyState(int vKey);
+    // use WinAPI to query key states; where there is no User32 (Mono on Linux) the X server's
+    // key map stands in
+    static short GetAsyncKeyState(int vKey)
+    {
+        return Environment.OSVersion.Platform == PlatformID.Unix ? X11KeyState.GetAsyncKeyState(vKey) : User32GetAsyncKeyState(vKey);
+    }
+    [DllImport("User32.dll", EntryPoint = "GetAsyncKeyState")]
+    static extern short User32GetAsyncKeyState(int vKey);
 
     /// <summary>
     /// WinForms container for non-visual components. Its type is the System.ComponentModel
