@@ -1,0 +1,239 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+
+namespace SyroZo.Tests
+{
+    // The model fit window, opened as a user does: the program started with a project file,
+    // Open, then "3 Run" in the Control Center. The project has Cd(2+) adsorption data at
+    // pH 4 to 8 and one surface reaction, >SOH + Cd(2+) ⇌ >SOCd(+) + H(+), with pK -1 to fit.
+    public class ModelFitTests
+    {
+        static readonly string project = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Data", "modelfit", "cdfit.fit");
+
+        // Runs act on the window, then closes it (unless act did) and leaves the program.
+        static void WithWindow(Action<ModelFitOptimization> act)
+        {
+            Ui.Start();
+            Exception failure = null;
+            // Started with a project, the Welcome window opens the file selection itself.
+            Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnOpenLastSavedFile"));
+            Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnRunModelFitOptimization"));
+            Ui.OnDialog<ModelFitOptimization>(f =>
+            {
+                try { act(f); } catch (Exception e) { failure = e; }
+                if (f.Visible) f.Close();
+            });
+            Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnClose"));
+            Ui.OnDialog<SelectFile>(s => s.Close());
+            Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
+            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { new[] { project } });
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        static ZedGraphControl Graph(Form f, string name) => Ui.Find<ZedGraphControl>(f, name);
+
+        static DataGridView Grid(Form f, string name) => Ui.Find<DataGridView>(f, name);
+
+        // The fitted Cd(2+) curve of the model fit graph.
+        static CurveItem FitCurve(Form f) => Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.Label.Text == "Cd(2+)");
+
+        static double ErrorSum(Form f) => Convert.ToDouble(Grid(f, "dataGridAdsorptionDataToShowFit")[7, 2].Value);
+
+        static void Select(Form f, string page)
+        {
+            var tabs = Ui.Find<TabControl>(f, "tabOptimizationControl");
+            tabs.SelectedTab = tabs.TabPages[page];
+        }
+
+        [Fact]
+        public void RunOpensTheWindowWithItsTabsGridsAndData()
+        {
+            WithWindow(f =>
+            {
+                var tabs = Ui.Find<TabControl>(f, "tabOptimizationControl");
+                Assert.Equal(new[] { "tabPageOptParameters", "tabPageGraphOptions", "tabPagefpHMassBalance", "tabPagefpHAdsData", "tabPagefpHAdsorption", "tabPagefpHAqueous", "tabPagefpHSolids" },
+                    tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
+                Assert.Equal(">SOH + Cd(2+) ⇌ >SOCd(+) + H(+)", Grid(f, "dataGridIonAdsModelParameters")[2, 0].Value);
+                Assert.Equal("Cd(2+)", Grid(f, "dataGridAdsorptionDataToShowFit")[1, 2].Value);
+                var data = Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 5);
+                Assert.Equal(7e-6, data.Points[2].Y, 12);
+            });
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void DrawPlotsTheModelAndMeetsEachDataPHExactly()
+        {
+            WithWindow(f =>
+            {
+                // Steps of 0.1 from 2.05 miss the data pH values 4 to 8, which are added to them.
+                Ui.Find<TextBox>(f, "txtBxStartpH").Text = "2.05";
+                Ui.Click(f, "btnDraw");
+                var fit = FitCurve(f);
+                Assert.Equal(100 + 5, fit.NPts);
+                Assert.Equal(2.05, fit.Points[0].X, 10);
+                Assert.True(fit.Points[fit.NPts - 1].Y > fit.Points[0].Y);
+                Select(f, "tabPagefpHAdsData");
+                Assert.Equal(1 + 5, Grid(f, "dataGridfpHOD_AdsorptionDataAnalysis").RowCount);
+            });
+        }
+
+        [Fact]
+        public void EachResultTabShowsItsGridAndPlot()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                foreach (var (page, grid, graph) in new[] {
+                    ("tabPagefpHMassBalance", "dataGridfpHOD_MB", "zedGraphMassBalance"),
+                    ("tabPagefpHAdsData", "dataGridfpHOD_AdsorptionDataAnalysis", "zedGraphAdsOptimize"),
+                    ("tabPagefpHAdsorption", "dataGridfpHOD_Adsorbed", "zedGraphAdsorption"),
+                    ("tabPagefpHAqueous", "dataGridfpHOD_Aqueous", "zedGraphAqueousSpecies"),
+                    ("tabPagefpHSolids", "dataGridfpHOD_Solids", "zedGraphSolids") })
+                {
+                    Select(f, page);
+                    Assert.True(Grid(f, grid).RowCount > 1, page);
+                    Assert.True(Graph(f, graph).Visible, page);
+                    Assert.Contains(Graph(f, graph).GraphPane.CurveList, c => c.NPts > 1 && c.IsVisible);
+                }
+            });
+        }
+
+        [Fact]
+        public void OptimizeChangesThePKAndLowersTheFitError()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                double before = ErrorSum(f);
+                Ui.Click(f, "btnOptimize");
+                Assert.NotEqual("-1", Grid(f, "dataGridIonAdsModelParameters")[5, 0].Value.ToString());
+                Assert.True(ErrorSum(f) < before / 10);
+            });
+        }
+
+        [Fact]
+        public void HoveringADataPointShowsItsPHAndValue()
+        {
+            WithWindow(f =>
+            {
+                var zg = Graph(f, "zedGraphAdsOptimize");
+                zg.Refresh();
+                PointF at = zg.GraphPane.GeneralTransform(6, 7e-6, CoordType.AxisXYScale);
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(zg, new object[] { new MouseEventArgs(MouseButtons.None, 0, (int)at.X, (int)at.Y, 0) });
+                var tip = (ToolTip)typeof(ZedGraphControl).GetField("pointToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(zg);
+                Assert.Equal("pH = 6\r\nAdsorption, mol/L = 7E-06", tip.GetToolTip(zg));
+            });
+        }
+
+        [Fact]
+        public void CloseWritesTheDisplaySettingsBack()
+        {
+            WithWindow(f =>
+            {
+                Ui.Find<TextBox>(f, "txtBxStartpH").Text = "3";
+                Ui.Find<CheckBox>(f, "chkBxShowGrid").Checked = false;
+                Ui.Click(f, "btnClose");
+            });
+            Assert.Equal("3", ControlCenter.currentsettings_ModelGraphRange[0]);
+            Assert.False(ControlCenter.currentsettings_showGraphGrid);
+        }
+
+        [DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")]
+        static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+        [DllImport("libX11")]
+        static extern int XFlush(IntPtr display);
+        [DllImport("libXtst.so.6")]
+        static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool isPress, ulong delay);
+
+        [Fact]
+        public void EscStopsARun()
+        {
+            WithWindow(f =>
+            {
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                byte escape = XKeysymToKeycode(display, (IntPtr)0xff1b);
+                XTestFakeKeyEvent(display, escape, true, 0);
+                XFlush(display);
+                try { Ui.Click(f, "btnDraw"); }
+                finally { XTestFakeKeyEvent(display, escape, false, 0); XFlush(display); }
+                // The run stops at the first pH, so the curve stays at zero up to pH 12.
+                var fit = FitCurve(f);
+                Assert.Equal("Redraw", Ui.Find<Button>(f, "btnRefresh").Text);
+                Assert.Equal(0, fit.Points[fit.NPts - 1].Y);
+            });
+        }
+
+        [Fact]
+        public void AGammaMaxEditReachesTheNextDraw()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                double before = FitCurve(f).Points[0].Y;
+                Grid(f, "dataGridIonAdsModelParameters")[3, 0].Value = "0.0002";
+                Assert.Equal("Redraw", Ui.Find<Button>(f, "btnRefresh").Text);
+                Ui.Click(f, "btnDraw");
+                Assert.True(FitCurve(f).Points[0].Y > before);
+            });
+        }
+
+        [Fact]
+        public void TheShowDataAndShowCurveBoxesHideWhatTheyName()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                var fit = FitCurve(f);
+                var grid = Grid(f, "dataGridAdsorptionDataToShowFit");
+                var click = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                grid[3, 2].Value = false;
+                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, 2) });
+                grid[5, 2].Value = false;
+                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(5, 2) });
+                Assert.False(((LineItem)Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 5)).Symbol.IsVisible);
+                Assert.False(((LineItem)fit).Line.IsVisible);
+            });
+        }
+
+        [Fact]
+        public void RefreshRezoomsTheFitGraph()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                GraphPane pane = Graph(f, "zedGraphAdsOptimize").GraphPane;
+                pane.ZoomStack.Push(pane, ZoomState.StateType.Zoom);
+                Ui.Find<CheckBox>(f, "chkBx_Adsmax").Checked = true;
+                Ui.Find<TextBox>(f, "txtBx_Adsmax").Text = "2E-05";
+                Ui.Click(f, "btnRefresh");
+                Assert.True(pane.ZoomStack.IsEmpty);
+                Assert.Equal(2e-5, pane.YAxis.Scale.Max, 12);
+            });
+        }
+
+        [Fact]
+        public void FastTrackWithNoDataInRangeDoesNotOptimize()
+        {
+            WithWindow(f =>
+            {
+                Ui.Find<TextBox>(f, "txtBxStartpH").Text = "9";
+                Ui.Click(f, "btnOptimize");
+                Assert.Equal("-1", Grid(f, "dataGridIonAdsModelParameters")[5, 0].Value.ToString());
+            });
+            Assert.Contains(Ui.Messages, m => m.StartsWith("No data found to optimize fit."));
+        }
+    }
+}
