@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -11,19 +10,23 @@ using ZedGraph;
 
 namespace SyroZo.Tests
 {
-    // The model fit window, opened as a user does: the program started with a project file,
-    // Open, then "3 Run" in the Control Center. The project has Cd(2+) adsorption data at
-    // pH 4 to 8 and one surface reaction, >SOH + Cd(2+) ⇌ >SOCd(+) + H(+), with pK -1 to fit.
+    // The model fit window, opened as a user does: START, the shipped example project (named in
+    // the program's history as the last saved file), Open, then "3 Run" in the Control Center.
+    // The example has Cd(2+) adsorption data at pH 5 to 8 (mmol/L) and one surface reaction,
+    // FeOH + Cd(2+) ⇌ FeOCd + H(+), with pK -0.47.
     public class ModelFitTests
     {
-        static readonly string project = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Data", "modelfit", "cdfit.fit");
-
         // Runs act on the window, then closes it (unless act did) and leaves the program.
         static void WithWindow(Action<ModelFitOptimization> act)
         {
             Ui.Start();
             Exception failure = null;
-            // Started with a project, the Welcome window opens the file selection itself.
+            Ui.OnDialog<Welcome>(w =>
+            {
+                Program.lastFitSavedFilename = "example";
+                Program.lastFitSavedFileDirectory = "SAVED_SyroZo_Files";
+                Ui.Click(w, "buttonWelcomeRun");
+            });
             Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnOpenLastSavedFile"));
             Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnRunModelFitOptimization"));
             Ui.OnDialog<ModelFitOptimization>(f =>
@@ -34,8 +37,7 @@ namespace SyroZo.Tests
             Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnClose"));
             Ui.OnDialog<SelectFile>(s => s.Close());
             Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
-            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new[] { project } });
+            Ui.RunMain();
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
@@ -47,6 +49,13 @@ namespace SyroZo.Tests
         static CurveItem FitCurve(Form f) => Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.Label.Text == "Cd(2+)");
 
         static double ErrorSum(Form f) => Convert.ToDouble(Grid(f, "dataGridAdsorptionDataToShowFit")[7, 2].Value);
+
+        // Ticks "Fit pK" for the reaction and "Fit" for Cd(2+).
+        static void FitPK(Form f)
+        {
+            Grid(f, "dataGridIonAdsModelParameters")[6, 0].Value = true;
+            Grid(f, "dataGridAdsorptionDataToShowFit")[6, 2].Value = true;
+        }
 
         static void Select(Form f, string page)
         {
@@ -62,10 +71,10 @@ namespace SyroZo.Tests
                 var tabs = Ui.Find<TabControl>(f, "tabOptimizationControl");
                 Assert.Equal(new[] { "tabPageOptParameters", "tabPageGraphOptions", "tabPagefpHMassBalance", "tabPagefpHAdsData", "tabPagefpHAdsorption", "tabPagefpHAqueous", "tabPagefpHSolids" },
                     tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
-                Assert.Equal(">SOH + Cd(2+) ⇌ >SOCd(+) + H(+)", Grid(f, "dataGridIonAdsModelParameters")[2, 0].Value);
+                Assert.Equal("FeOH + Cd(2+) ⇌ FeOCd + H(+)", Grid(f, "dataGridIonAdsModelParameters")[2, 0].Value);
                 Assert.Equal("Cd(2+)", Grid(f, "dataGridAdsorptionDataToShowFit")[1, 2].Value);
-                var data = Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 5);
-                Assert.Equal(7e-6, data.Points[2].Y, 12);
+                var data = Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 7);
+                Assert.Equal(0.006, data.Points[3].Y, 12);
             });
             Assert.Empty(Ui.Messages);
         }
@@ -75,15 +84,15 @@ namespace SyroZo.Tests
         {
             WithWindow(f =>
             {
-                // Steps of 0.1 from 2.05 miss the data pH values 4 to 8, which are added to them.
+                // Steps of 0.1 from 2.05 miss the data pH values 5 to 8, which are added to them.
                 Ui.Find<TextBox>(f, "txtBxStartpH").Text = "2.05";
                 Ui.Click(f, "btnDraw");
                 var fit = FitCurve(f);
-                Assert.Equal(100 + 5, fit.NPts);
+                Assert.Equal(100 + 7, fit.NPts);
                 Assert.Equal(2.05, fit.Points[0].X, 10);
                 Assert.True(fit.Points[fit.NPts - 1].Y > fit.Points[0].Y);
                 Select(f, "tabPagefpHAdsData");
-                Assert.Equal(1 + 5, Grid(f, "dataGridfpHOD_AdsorptionDataAnalysis").RowCount);
+                Assert.Equal(1 + 7, Grid(f, "dataGridfpHOD_AdsorptionDataAnalysis").RowCount);
             });
         }
 
@@ -113,10 +122,11 @@ namespace SyroZo.Tests
         {
             WithWindow(f =>
             {
+                FitPK(f);
                 Ui.Click(f, "btnDraw");
                 double before = ErrorSum(f);
                 Ui.Click(f, "btnOptimize");
-                Assert.NotEqual("-1", Grid(f, "dataGridIonAdsModelParameters")[5, 0].Value.ToString());
+                Assert.NotEqual("-0.47", Grid(f, "dataGridIonAdsModelParameters")[5, 0].Value.ToString());
                 Assert.True(ErrorSum(f) < before / 10);
             });
         }
@@ -128,11 +138,11 @@ namespace SyroZo.Tests
             {
                 var zg = Graph(f, "zedGraphAdsOptimize");
                 zg.Refresh();
-                PointF at = zg.GraphPane.GeneralTransform(6, 7e-6, CoordType.AxisXYScale);
+                PointF at = zg.GraphPane.GeneralTransform(6.5, 0.006, CoordType.AxisXYScale);
                 typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(zg, new object[] { new MouseEventArgs(MouseButtons.None, 0, (int)at.X, (int)at.Y, 0) });
                 var tip = (ToolTip)typeof(ZedGraphControl).GetField("pointToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(zg);
-                Assert.Equal("pH = 6\r\nAdsorption, mol/L = 7E-06", tip.GetToolTip(zg));
+                Assert.Equal("pH = 6.5\r\nAdsorption, mmol/L = 0.006", tip.GetToolTip(zg));
             });
         }
 
@@ -183,7 +193,7 @@ namespace SyroZo.Tests
             {
                 Ui.Click(f, "btnDraw");
                 double before = FitCurve(f).Points[0].Y;
-                Grid(f, "dataGridIonAdsModelParameters")[3, 0].Value = "0.0002";
+                Grid(f, "dataGridIonAdsModelParameters")[3, 0].Value = "0.112";
                 Assert.Equal("Redraw", Ui.Find<Button>(f, "btnRefresh").Text);
                 Ui.Click(f, "btnDraw");
                 Assert.True(FitCurve(f).Points[0].Y > before);
@@ -203,7 +213,7 @@ namespace SyroZo.Tests
                 click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, 2) });
                 grid[5, 2].Value = false;
                 click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(5, 2) });
-                Assert.False(((LineItem)Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 5)).Symbol.IsVisible);
+                Assert.False(((LineItem)Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 7)).Symbol.IsVisible);
                 Assert.False(((LineItem)fit).Line.IsVisible);
             });
         }
@@ -217,10 +227,10 @@ namespace SyroZo.Tests
                 GraphPane pane = Graph(f, "zedGraphAdsOptimize").GraphPane;
                 pane.ZoomStack.Push(pane, ZoomState.StateType.Zoom);
                 Ui.Find<CheckBox>(f, "chkBx_Adsmax").Checked = true;
-                Ui.Find<TextBox>(f, "txtBx_Adsmax").Text = "2E-05";
+                Ui.Find<TextBox>(f, "txtBx_Adsmax").Text = "0.02";
                 Ui.Click(f, "btnRefresh");
                 Assert.True(pane.ZoomStack.IsEmpty);
-                Assert.Equal(2e-5, pane.YAxis.Scale.Max, 12);
+                Assert.Equal(0.02, pane.YAxis.Scale.Max, 12);
             });
         }
 
@@ -229,9 +239,10 @@ namespace SyroZo.Tests
         {
             WithWindow(f =>
             {
+                FitPK(f);
                 Ui.Find<TextBox>(f, "txtBxStartpH").Text = "9";
                 Ui.Click(f, "btnOptimize");
-                Assert.Equal("-1", Grid(f, "dataGridIonAdsModelParameters")[5, 0].Value.ToString());
+                Assert.Equal("-0.47", Grid(f, "dataGridIonAdsModelParameters")[5, 0].Value.ToString());
             });
             Assert.Contains(Ui.Messages, m => m.StartsWith("No data found to optimize fit."));
         }
