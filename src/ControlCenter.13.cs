@@ -14,8 +14,9 @@ namespace SyroZo
             Welcome.newImportedFileForAddedSets = true;
             new SelectFile().ShowDialog();
 
-            // With an empty file name there is nothing to read, so nothing is changed.
-            if (imported_fileName == "") { return; };
+            // With an empty file name there is nothing to read, so nothing is changed. The flag
+            // raised above is cleared, or SelectFile would open in its "Add" mode from then on.
+            if (imported_fileName == "") { Welcome.newImportedFileForAddedSets = false; return; };
 
             ReadSavedFile();
 
