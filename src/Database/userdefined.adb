@@ -1,5 +1,7 @@
 Using SyroZo version number:= 3.4
 For decimals, using periods or commas:= periods
+Last update timestamp:= Monday, 14 December 2026 @ 06:00:00
+Last update timestamp_m:= 12
 Size of database:= 11
 
 ================== start userdefined alternate database (adb) ==================
