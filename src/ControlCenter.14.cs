@@ -711,6 +711,7 @@ namespace SyroZo
             this.numericSetUpDown.Visible = false;
             this.numericSetUpDown.Click += new System.EventHandler(this.NumericUpDown_Click);
             this.numericSetUpDown.DoubleClick += new System.EventHandler(this.NumericUpDown_Click);
+            this.numericSetUpDown.ValueChanged += new System.EventHandler(this.NumericUpDown_Click);
             // 
             // paneltop
             // 

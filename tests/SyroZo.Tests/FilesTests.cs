@@ -153,10 +153,12 @@ namespace SyroZo.Tests
             Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnCreateNewFile"));
             Ui.OnDialog<ControlCenter>(c =>
             {
-                foreach (var link in new[] { "linkLabelAddSet", "linkLabelAddSetBlank", "linkLabelRemoveSet", "linkLabelAddSetFromFile", "linkLabelAddSetFromFile" })
+                foreach (var link in new[] { "linkLabelAddSet", "linkLabelAddSetBlank", "down", "linkLabelRemoveSet", "linkLabelAddSetFromFile", "linkLabelAddSetFromFile" })
                 {
-                    ClickLink(c, link);
-                    counts.Add(Text(c, "labelTotalNumberOfSets").Substring(23) + ":" + ControlCenter.infoForSet[ControlCenter.currentSetNumber]);
+                    var setCounter = Ui.Find<NumericUpDown>(c, "numericSetUpDown");
+                    if (link == "down") { setCounter.DownButton(); setCounter.DownButton(); }  // its arrow, set 3 to 1
+                    else ClickLink(c, link);
+                    counts.Add(Text(c, "labelTotalNumberOfSets").Substring(23) + " " + Text(c, "lblShortCommentOnSet") + " " + ControlCenter.infoForSet[ControlCenter.currentSetNumber]);
                 }
                 addMode = Welcome.newImportedFileForAddedSets;
                 c.Close();  // the window's own close box, not the Close button that clears the flag
@@ -166,8 +168,9 @@ namespace SyroZo.Tests
             OnFileDialog(null);
             Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnCancel"));
             Run();
-            Assert.Equal(new[] { "2:[copy of set 1] [empty set]", "3:[empty set]", "2:[copy of set 1] [empty set]",
-                "3:Cd(2+) 0.01 mmol/L with 1 g/L hydrous ferric oxide", "3:Cd(2+) 0.01 mmol/L with 1 g/L hydrous ferric oxide" }, counts);
+            Assert.Equal(new[] { "2 Description of Set #2: [copy of set 1] [empty set]", "3 Description of Set #3: [empty set]",
+                "3 Description of Set #1: [empty set]", "2 Description of Set #1: [copy of set 1] [empty set]",
+                "3 Description of Set #2: Cd(2+) 0.01 mmol/L with 1 g/L hydrous ferric oxide", "3 Description of Set #2: Cd(2+) 0.01 mmol/L with 1 g/L hydrous ferric oxide" }, counts);
             Assert.False(addMode);
         }
     }
