@@ -32,7 +32,6 @@ namespace SyroZo
             double value;
             double coefficient;
             double weight;
-            string componentID;
             string speciesID;
             int iterations = 0;
             // Relative width at which the bisection stops, taken from the percent criterion and
@@ -55,15 +54,10 @@ namespace SyroZo
             // coefficient. A zero concentration gives negative infinity.
             for (int j = 0; j < listcomponent_ID.Count; j++)
             {
-                componentID = listcomponent_ID[j];
                 value = listspecies_equilconc[altSpeciesID[j]];
-                if (componentID != "H(+)" && componentID != "OH(-)" && componentID != "H2O(0)" && componentID != "e(-)")
-                {
-                    value *= listActivityCoefficient[j];
-                }
                 if (value > 0)
                 {
-                    logActivity[j] = Math.Log10(value);
+                    logActivity[j] = LogActivityOf(j, value);
                 }
                 else
                 {
