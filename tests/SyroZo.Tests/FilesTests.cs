@@ -28,7 +28,7 @@ namespace SyroZo.Tests
         {
             Ui.OnDialog<SelectFile>(s => s.Close());
             Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
-            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+            Ui.RunMain();
         }
 
         static readonly Type FileDialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
