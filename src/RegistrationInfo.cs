@@ -118,6 +118,7 @@ namespace SyroZo
 						sb.Append(temp);
 					}
 				}while (count>0);
+				response.Close();
 
 				// Skips two characters after the 6-character "<body>" and stops two before
 				// "</body>". Example: tags at 100 and 120 give Substring(108, 10), characters
