@@ -930,6 +930,7 @@ namespace SyroZo
             this.rxnGridSummary.TabIndex = 26;
             this.rxnGridSummary.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.rxnGridSummary_CellContentClick);
             this.rxnGridSummary.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.rxnGridSummary_RowEnter);
+            this.rxnGridSummary.Enter += new System.EventHandler(this.rxnGridSummary_Enter);
             // 
             // Column1
             // 
@@ -1917,11 +1918,12 @@ namespace SyroZo
 
             // Add id tags to first elemnet in ArrayList
             userdefineddbTemp.Clear();
-            // Position i gets ID i + 1 in [0]; the other items are copied unchanged.
+            // Position i gets ID i + 1 in [0], keeping the "-" of a blocked entry; the other items
+            // are copied unchanged.
             for (int i = 0; i < databaseSize; i++)
             {
                 userdefineddbTemp.Add(new List<string>());
-                (userdefineddbTemp[i] as List<string>).Add((i + 1).ToString());
+                (userdefineddbTemp[i] as List<string>).Add(((userdefineddbTemptemp[i] as List<string>)[0].Trim().StartsWith("-") ? "-" : "") + (i + 1).ToString());
                 for (int n = 1; n < (userdefineddbTemptemp[i] as List<string>).Count; n++)
                 {
                     thistext2 = (userdefineddbTemptemp[i] as List<string>)[n];
@@ -2381,6 +2383,15 @@ namespace SyroZo
             }
 
             showReactionText(true, currentgridRowIDnumber - 1);
+        }
+
+
+
+        // Mono raises no RowEnter when the grid gets focus, as .NET does; this raises it for the
+        // current row, so the details show the selected reaction.
+        private void rxnGridSummary_Enter(object sender, System.EventArgs e)
+        {
+            if (rxnGridSummary.CurrentCell != null) rxnGridSummary_RowEnter(sender, new System.Windows.Forms.DataGridViewCellEventArgs(rxnGridSummary.CurrentCell.ColumnIndex, rxnGridSummary.CurrentCell.RowIndex));
         }
 
 
