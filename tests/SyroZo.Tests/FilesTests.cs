@@ -67,12 +67,6 @@ namespace SyroZo.Tests
             saveTimer.Start();
         }
 
-        static void ClickLink(Form form, string name)
-        {
-            var link = Ui.Find<LinkLabel>(form, name);
-            typeof(LinkLabel).GetMethod("OnLinkClicked", Hidden).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-        }
-
         static string Text(Form form, string name) => form.Controls.Find(name, true)[0].Text;
 
         static List<string> Ions() => ((ArrayList)ControlCenter.concDataListAll[0]).Cast<List<string>>().Select(r => r[0] + " " + r[4]).ToList();
@@ -113,7 +107,7 @@ namespace SyroZo.Tests
             var info = new List<string>();
             List<string> ions = null, reopened = null;
             Start();
-            Ui.OnDialog<SelectFile>(s => ClickLink(s, "linkLabelViewFileSelectChange"));
+            Ui.OnDialog<SelectFile>(s => Ui.ClickLink(s, "linkLabelViewFileSelectChange"));
             OnFileDialog(Example);
             Ui.OnDialog<SelectFile>(s =>
             {
@@ -157,7 +151,7 @@ namespace SyroZo.Tests
                 {
                     var setCounter = Ui.Find<NumericUpDown>(c, "numericSetUpDown");
                     if (link == "down") { setCounter.DownButton(); setCounter.DownButton(); }  // its arrow, set 3 to 1
-                    else ClickLink(c, link);
+                    else Ui.ClickLink(c, link);
                     counts.Add(Text(c, "labelTotalNumberOfSets").Substring(23) + " " + Text(c, "lblShortCommentOnSet") + " " + ControlCenter.infoForSet[ControlCenter.currentSetNumber]);
                 }
                 addMode = Welcome.newImportedFileForAddedSets;

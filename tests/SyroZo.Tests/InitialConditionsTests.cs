@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
@@ -43,7 +42,7 @@ namespace SyroZo.Tests
                 EditCell(fpH, 2, 0, "0.1");
                 EditCell(fpH, 1, 1, "7");
                 EditCell(fpH, 2, 1, "0.2");
-                Raise(fpH, "OnLeave", EventArgs.Empty);
+                Ui.Raise(fpH, "OnLeave", EventArgs.Empty);
                 Assert.Equal(2, Ui.Find<ZedGraph.ZedGraphControl>(f, "zedGraphfpH").GraphPane.CurveList[0].Points.Count);
                 Assert.Equal("f(pH)", grid[2, 3].Value);
                 Ui.Click(f, "btnDone");
@@ -81,11 +80,11 @@ namespace SyroZo.Tests
                 Type(Ui.Find<TextBox>(f, "txtBxNameOfAcidBaseAdded"), "HNO3");
                 Type(Ui.Find<TextBox>(f, "txtBxTitrantConcentration"), "0.1");
                 components.SelectedItem = "H(+)";
-                ClickLink(f, "lkLblComponentAdd");
+                Ui.ClickLink(f, "lkLblComponentAdd");
                 Ui.Click(f, "btnADDAutoTitrate");
                 Assert.Equal("Acid titrant is not charge neutral.: Acid titrant must have a net zero charge\r\nin order to activate this Auto-Titrate option.\r\n\r\nCharge = 1", Ui.Messages[0]);
                 components.SelectedItem = "NO3(-)";
-                ClickLink(f, "lkLblComponentAdd");
+                Ui.ClickLink(f, "lkLblComponentAdd");
                 Ui.Click(f, "btnADDAutoTitrate");
                 Ui.Click(f, "btnDone");
             }, f =>
@@ -185,26 +184,15 @@ namespace SyroZo.Tests
         static void ClickCell(DataGridView grid, int col, int row)
         {
             grid.CurrentCell = grid[col, row];
-            Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(col, row));
+            Ui.Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(col, row));
         }
 
         static void Type(TextBox box, string text)
         {
-            Raise(box, "OnEnter", EventArgs.Empty);
+            Ui.Raise(box, "OnEnter", EventArgs.Empty);
             box.Text = text;
-            Raise(box, "OnLeave", EventArgs.Empty);
+            Ui.Raise(box, "OnLeave", EventArgs.Empty);
         }
 
-        static void ClickLink(Form form, string name)
-        {
-            var link = Ui.Find<LinkLabel>(form, name);
-            Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
-        }
-
-        static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
-        }
     }
 }

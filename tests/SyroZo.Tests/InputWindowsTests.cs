@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -61,7 +60,7 @@ namespace SyroZo.Tests
                     var ions = Ui.Find<DataGridView>(a, "dataGridAdsPresent");
                     ions.CurrentCell = ions[0, 2];                                   // Ca(2+)
                     ions[1, 2].Value = true;
-                    Raise(ions, "OnCellContentClick", new DataGridViewCellEventArgs(1, 2));
+                    Ui.Raise(ions, "OnCellContentClick", new DataGridViewCellEventArgs(1, 2));
                     var data = Ui.Find<DataGridView>(a, "dataGridAds_fpH");
                     data.Focus();
                     Type(data, 1, 0, "7");
@@ -145,7 +144,7 @@ namespace SyroZo.Tests
                         Enter(d, "txtbxpK", "10.4", "txtbxdH");
                         int co2 = Row(grid, "CO2(0)");
                         grid[1, co2].Value = false;
-                        Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(1, co2));
+                        Ui.Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(1, co2));
                         Ui.Click(d, "btnAddNewRxn");
                         Ui.Click(d, "btnDone");
                     });
@@ -239,13 +238,6 @@ namespace SyroZo.Tests
             grid.CurrentCell = grid[column, row];
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
-        }
-
-        // Raises a control's event through its protected On... method.
-        static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
         }
 
         // The current set's rows of a ControlCenter list.

@@ -38,8 +38,7 @@ namespace SyroZo.Tests
             string path = project == "example.fit"
                 ? Path.Combine(Program.programApplicationRootDirectory, "SAVED_SyroZo_Files", project)
                 : Path.Combine(Program.programApplicationRootDirectory, "..", "..", "..", "Data", "modeldialogs", project);
-            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new[] { Path.GetFullPath(path) } });
+            Ui.RunMain(Path.GetFullPath(path));
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 

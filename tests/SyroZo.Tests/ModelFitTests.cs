@@ -139,8 +139,7 @@ namespace SyroZo.Tests
                 var zg = Graph(f, "zedGraphAdsOptimize");
                 zg.Refresh();
                 PointF at = zg.GraphPane.GeneralTransform(6.5, 0.006, CoordType.AxisXYScale);
-                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(zg, new object[] { new MouseEventArgs(MouseButtons.None, 0, (int)at.X, (int)at.Y, 0) });
+                Ui.Raise(zg, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)at.X, (int)at.Y, 0));
                 var tip = (ToolTip)typeof(ZedGraphControl).GetField("pointToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(zg);
                 Assert.Equal("pH = 6.5\r\nAdsorption, mmol/L = 0.006", tip.GetToolTip(zg));
             });
@@ -208,11 +207,10 @@ namespace SyroZo.Tests
                 Ui.Click(f, "btnDraw");
                 var fit = FitCurve(f);
                 var grid = Grid(f, "dataGridAdsorptionDataToShowFit");
-                var click = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 grid[3, 2].Value = false;
-                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(3, 2) });
+                Ui.Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(3, 2));
                 grid[5, 2].Value = false;
-                click.Invoke(grid, new object[] { new DataGridViewCellEventArgs(5, 2) });
+                Ui.Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(5, 2));
                 Assert.False(((LineItem)Graph(f, "zedGraphAdsOptimize").GraphPane.CurveList.First(c => c.NPts == 7)).Symbol.IsVisible);
                 Assert.False(((LineItem)fit).Line.IsVisible);
             });

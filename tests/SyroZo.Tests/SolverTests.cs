@@ -117,8 +117,7 @@ namespace SyroZo.Tests
             Ui.OnDialog<SelectFile>(s => s.Close());
             Ui.OnDialog<Welcome>(w => Ui.Click(w, "buttonWelcomeExit"));
             string path = Path.Combine(Program.programApplicationRootDirectory, "..", "..", "..", "Data", "solver", project);
-            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new[] { Path.GetFullPath(path) } });
+            Ui.RunMain(Path.GetFullPath(path));
             Assert.Empty(Ui.Messages);
             return run;
         }

@@ -38,11 +38,12 @@ namespace SyroZo.Tests
             }
         }
 
-        // Runs Program.Main; it returns when its Welcome window closes.
-        public static void RunMain()
+        // Runs Program.Main with the arguments given (a project file opens as double-clicked);
+        // it returns when its Welcome window closes.
+        public static void RunMain(params string[] args)
         {
             typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new string[0] });
+                .Invoke(null, new object[] { args });
         }
 
         // Runs act on the next form of type T once it is shown.
@@ -57,6 +58,19 @@ namespace SyroZo.Tests
             var control = form.Controls.Find(name, true)[0];
             control.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        // Raises a control's event through its protected On... method.
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        public static void ClickLink(Form form, string name)
+        {
+            var link = Find<LinkLabel>(form, name);
+            Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
         }
 
         public static T Find<T>(Form form, string name) where T : Control

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -33,7 +32,7 @@ namespace SyroZo.Tests
                 expected = new Point(Program.windowCenterLocationX - d.Width / 2, Program.windowCenterLocationY - d.Height / 2);
                 Ui.Click(d, "btnClose");
             });
-            RunMain();
+            Ui.RunMain();
             Assert.Contains("Version 3.4", info);
             Assert.Contains("Edition: Extended Edition", info);
             Assert.Contains("without warranty", disclaimer);
@@ -102,7 +101,7 @@ namespace SyroZo.Tests
                     Ui.Click(r, "btnCheckForUpdates");
                     r.Close();
                 });
-                RunMain();
+                Ui.RunMain();
             }
             finally
             {
@@ -124,7 +123,7 @@ namespace SyroZo.Tests
         {
             Ui.Start();
             OnWelcome(w => Ui.Click(w, "buttonWelcomeTutorial"));
-            RunMain();
+            Ui.RunMain();
             Assert.Single(Ui.Messages);
             Assert.StartsWith("Warning: File \"SyroZo-Help.chm\" is not found.", Ui.Messages[0]);
         }
@@ -140,14 +139,14 @@ namespace SyroZo.Tests
                 centerX = 100 + w.Width / 2;
                 centerY = 120 + w.Height / 2;
             });
-            RunMain();
+            Ui.RunMain();
             string history = File.ReadAllText(Path.Combine(Program.programApplicationRootDirectory, "history", "history.txt"));
             Assert.Contains("Welcome Window location:= " + centerX + " ; " + centerY, history);
 
             Program.windowCenterLocationX = -1;
             Point reopened = Point.Empty;
             OnWelcome(w => reopened = w.Location);
-            RunMain();
+            Ui.RunMain();
             Assert.Equal(new Point(100, 120), reopened);
         }
 
@@ -155,12 +154,6 @@ namespace SyroZo.Tests
         static void OnWelcome(Action<Welcome> act)
         {
             Ui.OnDialog<Welcome>(w => { act(w); Ui.Click(w, "buttonWelcomeExit"); });
-        }
-
-        static void RunMain()
-        {
-            typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
-                .Invoke(null, new object[] { new string[0] });
         }
 
         static int FreePort()
