@@ -95,10 +95,8 @@ namespace SyroZo
             else
             {
                 chkBxUseDefaultValues.Checked = false;
-                // Index 2 holds surface tension and index 3 holds molar volume in this per-set
-                // list.
-                txtBxSurfaceTension.Text = (ControlCenter.currentsettings_KHcurvedsurfaceParameters[ControlCenter.currentSetNumber] as List<string>)[2];
-                txtBxMolarVolume.Text = (ControlCenter.currentsettings_KHcurvedsurfaceParameters[ControlCenter.currentSetNumber] as List<string>)[3];
+                txtBxSurfaceTension.Text = GasPhases.surfaceTension;
+                txtBxMolarVolume.Text = GasPhases.molarVolume;
 
                 txtBxSurfaceTension.Enabled = true;
                 txtBxMolarVolume.Enabled = true;
