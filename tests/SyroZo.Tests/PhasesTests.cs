@@ -106,35 +106,29 @@ namespace SyroZo.Tests
         {
             string beta = null;
             string[] shown = null;
-            Ui.Start();
-            Welcome.newImportedFileForAddedSets = false;
-            Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnCreateNewFile"));
-            Ui.OnDialog<ControlCenter>(cc => Ui.Click(cc, "btnGasPhases"));
-            Ui.OnDialog<GasPhases>(f =>
+            OpenTwice<GasPhases>("btnGasPhases", f =>
             {
                 Ui.Find<CheckBox>(f, "chkBxCurvature").Checked = true;
                 Ui.Click(f, "btnCurvature");
                 Ui.Click(f, "btnCurvature");
-                Ui.Click(f, "btnCancel");
-            });
-            Ui.OnDialog<pKHCurvatureParameters>(p =>
+            }, f => { }, () =>
             {
-                Ui.Find<CheckBox>(p, "chkBxUseDefaultValues").Checked = false;
-                Enter(p, "txtBxSurfaceTension", "50");
-                Ui.Raise(Ui.Find<TextBox>(p, "txtBxSurfaceTension"), "OnLeave", EventArgs.Empty);
-                Enter(p, "txtBxMolarVolume", "20");
-                Ui.Raise(Ui.Find<TextBox>(p, "txtBxMolarVolume"), "OnLeave", EventArgs.Empty);
-                Ui.Click(p, "btnDone");
-                beta = GasPhases.betaValueS;
+                Ui.OnDialog<pKHCurvatureParameters>(p =>
+                {
+                    Ui.Find<CheckBox>(p, "chkBxUseDefaultValues").Checked = false;
+                    Enter(p, "txtBxSurfaceTension", "50");
+                    Ui.Raise(Ui.Find<TextBox>(p, "txtBxSurfaceTension"), "OnLeave", EventArgs.Empty);
+                    Enter(p, "txtBxMolarVolume", "20");
+                    Ui.Raise(Ui.Find<TextBox>(p, "txtBxMolarVolume"), "OnLeave", EventArgs.Empty);
+                    Ui.Click(p, "btnDone");
+                    beta = GasPhases.betaValueS;
+                });
+                Ui.OnDialog<pKHCurvatureParameters>(p =>
+                {
+                    shown = new[] { Ui.Find<TextBox>(p, "txtBxSurfaceTension").Text, Ui.Find<TextBox>(p, "txtBxMolarVolume").Text, p.betaValueS };
+                    Ui.Click(p, "btnCancel");
+                });
             });
-            Ui.OnDialog<pKHCurvatureParameters>(p =>
-            {
-                shown = new[] { Ui.Find<TextBox>(p, "txtBxSurfaceTension").Text, Ui.Find<TextBox>(p, "txtBxMolarVolume").Text, p.betaValueS };
-                Ui.Click(p, "btnCancel");
-            });
-            Ui.OnDialog<ControlCenter>(cc => cc.Close());
-            Ui.OnDialog<SelectFile>(s => s.Close());
-            new SelectFile().ShowDialog();
             Assert.Equal(new[] { "50", "20", beta }, shown);
         }
 
