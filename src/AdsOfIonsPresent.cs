@@ -942,8 +942,8 @@ namespace SyroZo
             for (int i = 6; i < (adsDataListAll[dataRowID] as ArrayList).Count - 1; i += 2)
             {
                 pHnow = (adsDataListAll[dataRowID] as ArrayList)[i].ToString().Trim();
-                // Rows with the same pH text as the lowest follow it in their original order.
-                if (pHnow == pHnah && i != nextLastPolse)
+                // Rows with the same pH value as the lowest follow it in their original order.
+                if (pHnow != "" && Convert.ToDouble(pHnow) == pHprev && i != nextLastPolse)
                 {
                     pHnah = (adsDataListAll[dataRowID] as ArrayList)[i].ToString().Trim();
                     if (i + 1 < (adsDataListAll[dataRowID] as ArrayList).Count)
@@ -961,7 +961,7 @@ namespace SyroZo
             }
 
             // Each pass takes the smallest pH strictly above pHprev, then every row with the same
-            // text. One pass per pair slot covers all distinct values. Example: pH 6, 4, 5 gives 4
+            // value. One pass per pair slot covers all distinct values. Example: pH 6, 4, 5 gives 4
             // first, then 5, then 6.
             for (int j = 6; j < (adsDataListAll[dataRowID] as ArrayList).Count - 1; j += 2)
             {
@@ -1004,7 +1004,7 @@ namespace SyroZo
                     for (int i = 6; i < (adsDataListAll[dataRowID] as ArrayList).Count - 1; i += 2)
                     {
                         pHnow = (adsDataListAll[dataRowID] as ArrayList)[i].ToString().Trim();
-                        if (pHnow == pHnah && i != nextLastPolse && nextLastPolse > 4)
+                        if (pHnow != "" && Convert.ToDouble(pHnow) == pHprev && i != nextLastPolse && nextLastPolse > 4)
                         {
                             pHnah = (adsDataListAll[dataRowID] as ArrayList)[i].ToString().Trim();
                             if (i + 1 < (adsDataListAll[dataRowID] as ArrayList).Count)
@@ -1036,8 +1036,10 @@ namespace SyroZo
                     (adsDataListAll[dataRowID] as ArrayList).RemoveAt(i);
                     if (i < (adsDataListAll[dataRowID] as ArrayList).Count)
                         (adsDataListAll[dataRowID] as ArrayList).RemoveAt(i);
+                    i -= 2;
                 }
             }
+            (adsDataListAll[dataRowID] as ArrayList)[2] = sortpHingrid.Count.ToString();
             // Without this flag, rebuilding the grid would fire RowsAdded and the cell handlers
             // for every inserted row.
             ignoreAllOnRowInsert = true;
@@ -1246,7 +1248,7 @@ namespace SyroZo
                                             // row, and Cancel returns, leaving the lines already
                                             // pasted in place.
                                             DialogResult answer = MessageBox.Show("Data already exists. Do you wish to overwrite the data? \r\n\r\n YES = overwrite the data. \r\n NO = insert new data in new rows.\r\n CANCEL = stop here.", "Data Overwrite?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                                            if (answer == DialogResult.Cancel) return;
+                                            if (answer == DialogResult.Cancel) { ignoreAllOnRowInsert = false; return; }
                                             if (answer == DialogResult.Yes) eof = false;
                                             if (answer == DialogResult.No) eof = true;
                                             annoy = true;
@@ -1304,7 +1306,7 @@ namespace SyroZo
                                         if (!annoy)     // ask 1st time only
                                         {
                                             DialogResult answer = MessageBox.Show("Data already exists. Do you wish to overwrite the data? \r\n\r\n YES = overwrite the data. \r\n NO = insert new data in new rows.\r\n CANCEL = stop here.", "Data Overwrite?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                                            if (answer == DialogResult.Cancel) return;
+                                            if (answer == DialogResult.Cancel) { ignoreAllOnRowInsert = false; return; }
                                             if (answer == DialogResult.Yes) eof = false;
                                             if (answer == DialogResult.No) eof = true;
                                             annoy = true;
@@ -1324,7 +1326,9 @@ namespace SyroZo
                                             dataGridAds_fpH[1, fpHRowID].Value = forfpH;
                                             dataGridAds_fpH[2, fpHRowID].Value = forAds;
                                             (adsDataListAll[dataRowID] as ArrayList)[icnowstart] = forfpH;
-                                            (adsDataListAll[dataRowID] as ArrayList)[icnowstart + 1] = forAds;
+                                            if (icnowstart + 1 < (adsDataListAll[dataRowID] as ArrayList).Count)
+                                                (adsDataListAll[dataRowID] as ArrayList)[icnowstart + 1] = forAds;
+                                            else (adsDataListAll[dataRowID] as ArrayList).Add(forAds);
                                         }
                                     }
                                     else
@@ -1332,7 +1336,9 @@ namespace SyroZo
                                         dataGridAds_fpH[1, fpHRowID].Value = forfpH;
                                         dataGridAds_fpH[2, fpHRowID].Value = forAds;
                                         (adsDataListAll[dataRowID] as ArrayList)[icnowstart] = forfpH;
-                                        (adsDataListAll[dataRowID] as ArrayList)[icnowstart + 1] = forAds;
+                                        if (icnowstart + 1 < (adsDataListAll[dataRowID] as ArrayList).Count)
+                                            (adsDataListAll[dataRowID] as ArrayList)[icnowstart + 1] = forAds;
+                                        else (adsDataListAll[dataRowID] as ArrayList).Add(forAds);
                                     }
                                 }
                             }
@@ -1349,8 +1355,8 @@ namespace SyroZo
                     // 5 marks both the 6 and the 5.
                     for (int irow = 0; irow < (dataGridAds_fpH.RowCount - 1); irow++)
                     {
-                        forfpH = dataGridAds_fpH[1, irow].Value.ToString();
-                        forAds = dataGridAds_fpH[2, irow].Value.ToString();
+                        forfpH = Convert.ToString(dataGridAds_fpH[1, irow].Value);
+                        forAds = Convert.ToString(dataGridAds_fpH[2, irow].Value);
                         if (forfpH == "") dataGridAds_fpH[1, irow].Value = " ";
                         if (forAds == "") dataGridAds_fpH[2, irow].Value = " ";
                         if (forfpH.Trim() == "" && irow < dataGridAds_fpH.RowCount - 1) dataGridAds_fpH[1, irow].Style.BackColor = Color.Pink;
@@ -1362,7 +1368,7 @@ namespace SyroZo
                             dataGridAds_fpH[1, irow].Style.BackColor = Color.Pink;
                         }
                         else if (forfpH.Trim() != "" && irow < dataGridAds_fpH.RowCount - 2 &&
-                                     dataGridAds_fpH[1, irow + 1].Value.ToString().Trim() != "" &&
+                                     Convert.ToString(dataGridAds_fpH[1, irow + 1].Value).Trim() != "" &&
                                      Convert.ToDouble(forfpH) > Convert.ToDouble(dataGridAds_fpH[1, irow + 1].Value.ToString()))
                         {
                             btnSortData.Visible = true;
@@ -1773,7 +1779,8 @@ namespace SyroZo
                 // Set the ToolTip text.
                 string tempDataTip = "total amount adsorbed = Offset + Measured Value = ";
                 double adsOffset = Convert.ToDouble(txtBxAdsorptionOffset.Text);
-                double measuredAds= Convert.ToDouble(dataGridAds_fpH[2, irow].Value);
+                double measuredAds;
+                if (!double.TryParse(dataGridAds_fpH[2, irow].EditedFormattedValue.ToString(), out measuredAds)) return;
                 tempDataTip = tempDataTip + (adsOffset + measuredAds).ToString();
                 dataGridAds_fpH[icol, irow].ToolTipText = tempDataTip;
             }
@@ -1874,8 +1881,8 @@ namespace SyroZo
             { }
 
             // The count is recomputed from the list length rather than decremented.
-            int numrw = ((adsDataListAll[dataRowID] as ArrayList).Count - 5) / 2;
-            numrw = numrw + (((adsDataListAll[dataRowID] as ArrayList).Count - 5) % 2);
+            int numrw = ((adsDataListAll[dataRowID] as ArrayList).Count - 6) / 2;
+            numrw = numrw + (((adsDataListAll[dataRowID] as ArrayList).Count - 6) % 2);
             if(numrw < 0) numrw = 0;
             (adsDataListAll[dataRowID] as ArrayList)[2] = numrw.ToString();
             // Set before the rows change so the CellLeave this raises is skipped. It is cleared
