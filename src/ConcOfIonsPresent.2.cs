@@ -214,7 +214,7 @@ namespace SyroZo
 
                 if (removeFirstZero)
                 {
-                    dataGridIonsConcPresent[temp_columnindex, changedCell].Value = newValue_free;
+                    dataGridIonsConcPresent[2, changedCell].Value = newValue_free;
                     dataGridIonsConcPresent.RefreshEdit();
                 }
 
@@ -222,7 +222,7 @@ namespace SyroZo
                 if ((Program.decimalSeparationStr == ",") && newValue_free.Contains("."))
                 {
                     newValue_free = newValue_free.Replace(".", ",");
-                    dataGridIonsConcPresent[temp_columnindex, changedCell].Value = newValue_free;
+                    dataGridIonsConcPresent[2, changedCell].Value = newValue_free;
                     dataGridIonsConcPresent.RefreshEdit();
 
                     MessageBox.Show("Note:" + "\r\n" + "The decimal notation has been changed to the local notation rules." + "\r\n" + "\r\n" + "Use commas [ , ] instead of periods [ . ] for decimal notations.",
@@ -231,7 +231,7 @@ namespace SyroZo
                 else if ((Program.decimalSeparationStr == ".") && newValue_free.Contains(","))
                 {
                     newValue_free = newValue_free.Replace(",", ".");
-                    dataGridIonsConcPresent[temp_columnindex, changedCell].Value = newValue_free;
+                    dataGridIonsConcPresent[2, changedCell].Value = newValue_free;
                     dataGridIonsConcPresent.RefreshEdit();
 
                     MessageBox.Show("Note:" + "\r\n" + "The decimal notation has been changed to the local notation rules." + "\r\n" + "\r\n" + "Use periods [ . ] instead of commas [ , ] for decimal notations.",
