@@ -110,9 +110,8 @@ namespace SyroZo
             for (int i = 9; i < (concDataListAllpresent[dataRowID] as List<string>).Count - 1; i += 2)
             {
                 pHGridValue = (concDataListAllpresent[dataRowID] as List<string>)[i].Trim();
-                // A blank pH matching a blank minimum would also be appended here. A blank row
-                // with a concentration could then appear twice, since it was already added above.
-                if ((pHGridValue == curMinpH) & (i != curMinIndex))
+                // Equal pH values match by number, so "5" and "5.0" both follow the minimum.
+                if ((pHGridValue != "") && (Convert.ToDouble(pHGridValue) == curpHValue) && (i != curMinIndex))
                 {
                     curMinpH = (concDataListAllpresent[dataRowID] as List<string>)[i].Trim();
                     if ((i + 1) < (concDataListAllpresent[dataRowID] as List<string>).Count)
@@ -215,7 +214,7 @@ namespace SyroZo
                         {
                             if (q == i) { isInside = true; }
                         }
-                        if ((pHGridValue == curMinpH) & (i != curMinIndex) & !isInside)
+                        if ((pHGridValue != "") && (Convert.ToDouble(pHGridValue) == curpHValue) && (i != curMinIndex) && !isInside)
                         {
                             curMinpH = (concDataListAllpresent[dataRowID] as List<string>)[i].Trim();
                             if ((i + 1) < (concDataListAllpresent[dataRowID] as List<string>).Count)
@@ -252,8 +251,7 @@ namespace SyroZo
             //Add the sorted data to the grid
             int gridoffset = 0;
             // The rows are written back in sorted order. Pairs beyond the collected count are
-            // removed from the list. Because RemoveAt shifts later items down while i still steps
-            // by 2, a trailing run of extra pairs may not all be removed in one pass.
+            // removed from the list.
             for (int i = 9; i < (concDataListAllpresent[dataRowID] as List<string>).Count - 1; i += 2)
             {
                 // For example, i = 13 gives gridoffset 2, the third grid row.
@@ -270,8 +268,10 @@ namespace SyroZo
                     {
                         (concDataListAllpresent[dataRowID] as List<string>).RemoveAt(i);
                     }
+                    i -= 2;
                 }
             }
+            (concDataListAllpresent[dataRowID] as List<string>)[5] = sortpHingrid.Count.ToString();
 
             // While set, this flag makes CellEnter ignore the cell events raised by clearing and
             // refilling the grid.
@@ -621,7 +621,8 @@ namespace SyroZo
                                         dataGridIonsConc_fpH[1, fpHRowID].Value = pHValueClip;
                                         dataGridIonsConc_fpH[2, fpHRowID].Value = concOfIonPresentClip;
                                         (concDataListAllpresent[dataRowID] as List<string>)[gridoffset] = pHValueClip;
-                                        (concDataListAllpresent[dataRowID] as List<string>)[gridoffset + 1] = concOfIonPresentClip;
+                                        if ((gridoffset + 1) < (concDataListAllpresent[dataRowID] as List<string>).Count) { (concDataListAllpresent[dataRowID] as List<string>)[gridoffset + 1] = concOfIonPresentClip; }
+                                        else { (concDataListAllpresent[dataRowID] as List<string>).Add(concOfIonPresentClip); }
                                     }
                                 }
                                 else
@@ -629,7 +630,8 @@ namespace SyroZo
                                     dataGridIonsConc_fpH[1, fpHRowID].Value = pHValueClip;
                                     dataGridIonsConc_fpH[2, fpHRowID].Value = concOfIonPresentClip;
                                     (concDataListAllpresent[dataRowID] as List<string>)[gridoffset] = pHValueClip;
-                                    (concDataListAllpresent[dataRowID] as List<string>)[gridoffset + 1] = concOfIonPresentClip;
+                                    if ((gridoffset + 1) < (concDataListAllpresent[dataRowID] as List<string>).Count) { (concDataListAllpresent[dataRowID] as List<string>)[gridoffset + 1] = concOfIonPresentClip; }
+                                    else { (concDataListAllpresent[dataRowID] as List<string>).Add(concOfIonPresentClip); }
                                 }
                             }
                             dataGridIonsConc_fpH.EndEdit();
@@ -641,8 +643,8 @@ namespace SyroZo
                     // Go thru the rows and and report emply value errors (using color Pink)
                     for (int i = 0; i < dataGridIonsConc_fpH.RowCount - 1; i++)
                     {
-                        pHValueClip = dataGridIonsConc_fpH[1, i].Value.ToString();
-                        concOfIonPresentClip = dataGridIonsConc_fpH[2, i].Value.ToString();
+                        pHValueClip = Convert.ToString(dataGridIonsConc_fpH[1, i].Value);
+                        concOfIonPresentClip = Convert.ToString(dataGridIonsConc_fpH[2, i].Value);
                         if (pHValueClip == "")
                         {
                             dataGridIonsConc_fpH[1, i].Value = " ";
@@ -664,7 +666,7 @@ namespace SyroZo
                             dataGridIonsConc_fpH[1, i].Style.BackColor = Color.Pink;
                         }
                         else if (pHValueClip.Trim() != "" && i < dataGridIonsConc_fpH.RowCount - 2
-                                && dataGridIonsConc_fpH[1, (i + 1)].Value.ToString().Trim() != ""
+                                && Convert.ToString(dataGridIonsConc_fpH[1, (i + 1)].Value).Trim() != ""
                                 && Convert.ToDouble(pHValueClip) > Convert.ToDouble(dataGridIonsConc_fpH[1, (i + 1)].Value.ToString()))
                         {
                             btnSortData.Visible = true;
@@ -907,9 +909,9 @@ namespace SyroZo
             {
                 string strtooltipCombinedIonConc = "total conc. = Native + Added = ";
                 double native = Convert.ToDouble((concDataListAllpresent[dataRowID] as List<string>)[8]);
-                // This reads the cell's committed Value, while the check above used
-                // EditedFormattedValue. During an edit the two may differ.
-                double added = Convert.ToDouble(dataGridIonsConc_fpH[2, rowIndex].Value);
+                // This reads the cell's EditedFormattedValue, the same value the check above used.
+                double added;
+                if (!double.TryParse(dataGridIonsConc_fpH[2, rowIndex].EditedFormattedValue.ToString(), out added)) { return; }
 
                 strtooltipCombinedIonConc += (native + added).ToString();
                 dataGridIonsConc_fpH[colIndex, rowIndex].ToolTipText = strtooltipCombinedIonConc;
