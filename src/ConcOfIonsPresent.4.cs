@@ -373,10 +373,10 @@ namespace SyroZo
             }
 
             //math for new count
-            int rowsTotal = ((concDataListAllpresent[dataRowID] as List<string>).Count - 8) / 2;
-            // Rounds up for an odd count of entries. For example, Count 13 gives 5/2 = 2, plus 5%2
+            int rowsTotal = ((concDataListAllpresent[dataRowID] as List<string>).Count - 9) / 2;
+            // Rounds up for an odd count of entries. For example, Count 14 gives 5/2 = 2, plus 5%2
             // = 1, so 3.
-            rowsTotal += ((concDataListAllpresent[dataRowID] as List<string>).Count - 8) % 2;
+            rowsTotal += ((concDataListAllpresent[dataRowID] as List<string>).Count - 9) % 2;
             if (rowsTotal < 0) { rowsTotal = 0; }
             (concDataListAllpresent[dataRowID] as List<string>)[5] = rowsTotal.ToString();
 
