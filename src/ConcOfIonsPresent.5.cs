@@ -491,6 +491,7 @@ namespace SyroZo
 			}
 
 			txtBxContainerInitialVolume.BackColor = Color.White;
+			(titrantInfo[0] as List<string>)[1] = tempNum;
 
 			// Under fixed total volume the titrant cannot exceed the initial volume, so a smaller
 			// new initial volume pulls the maximum down to it. For example, initial 50 with
@@ -506,6 +507,7 @@ namespace SyroZo
 					"(tirand vol.) + (electrolytes,H2O vol.) + (titrant vol.)",
 					"Max titrant volume value edited", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				txtBxTitrantMaxVolume.Text = tempNum;
+				(titrantInfo[0] as List<string>)[4] = tempNum;
 				txtBxTitrantMaxVolume.Focus();
 			}
 		}
