@@ -310,6 +310,10 @@ namespace SyroZo
                     dataGridIonsConcPresent[2, count].ReadOnly = true;
                     dataGridIonsConcPresent.Rows[count].DefaultCellStyle.BackColor = Color.LightGreen;
                 }
+                else if (tempThermodynamicConstLog == "True")
+                {
+                    dataGridIonsConcPresent[2, count].Value = tempEquilibriumConstant;
+                }
                 // Pink marks index 6 as "False". Light blue marks a non-blank index 7 while index
                 // 5 is 0; index 5 must hold an integer, or Convert.ToInt32 throws.
                 if (((List<string>)concDataListAllpresent[count])[6] == "False")
