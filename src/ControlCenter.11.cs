@@ -642,7 +642,7 @@ namespace SyroZo
                             }
                             else if (System.Math.Abs(SlopeTemporary) < 1)
                             {
-                                logKA = logKC * SlopeTemporary;
+                                logKA = logKC / SlopeTemporary;
                             }
                             else
                             {
@@ -752,6 +752,7 @@ namespace SyroZo
                             {
                                 forComparison = temp8[q] as string;
                                 listA = temp8[q + 1] as string;
+                                checker = false;
                                 if (forComparison == "OH(-)" && chargejudge != false)
                                 {
                                     temp8[q] = "H(+)";
