@@ -302,6 +302,11 @@ namespace SyroZo
                                     }
                                 }
 
+                                // The original reaction's logK is scaled by the same factor as its
+                                // stoichiometry.
+                                logKcombined = logKredox1 + Convert.ToDouble(coefmultp)*logKredox2;
+                                redoxdb_aqrow[2] = logKcombined.ToString();
+
                                 hInRedox = false;
                                 hInMasterdb = false;
                                 ohInRedox = false;
@@ -655,7 +660,7 @@ namespace SyroZo
             double R = 8.314462175;
             double logKsub_f_aq_M_ionic_strengthcorrection = 0;
             double Far = 96484.6;
-            double log10e = Math.Log(10);
+            double log10e = Math.Log10(Math.E);
             string line = "";
             bool flagT, flagH;
             flagT = false;
@@ -671,6 +676,9 @@ namespace SyroZo
             {
                 flagT = false;
                 flagH = false;
+                T = 0;
+                valueH1 = 0;
+                logKsub_fe = 0;
                 line = (masterdb[counter] as List<string>)[0];
                 // Combined rows (ids joined with "+") have no single database entry and are not
                 // temperature corrected.
@@ -689,8 +697,8 @@ namespace SyroZo
                         flag2 = true;
                     value = (masterdb[counter] as List<string>)[2].Trim();
                     valueD = Convert.ToDouble(value);
-                    // T, valueH1 and logKsub_fe are not reset between rows. A row without T:= or
-                    // dH:= reuses values left over from an earlier row.
+                    // T, valueH1 and logKsub_fe are reset for each row, so a row without T:= or
+                    // dH:= is left uncorrected.
                     for (int counter2 = 0; counter2 < (masterdb[counter] as List<string>).Count; counter2++)
                     {
                         line = (masterdb[counter] as List<string>)[counter2].Trim();
@@ -719,7 +727,7 @@ namespace SyroZo
                     {
                         logKsub_f_aq_M_ionic_strengthcorrection = -(valueH1/R)*((1/Ts) - (1/T));
                         // pe° and Eh° values are first converted to logK using the e(-)
-                        // coefficient, then converted back after the shift. Eh uses F·ln10/(R·T),
+                        // coefficient, then converted back after the shift. Eh uses F·log10(e)/(R·T),
                         // taken at the source T on the way in and at the set temperature Ts on the
                         // way out.
                         if (flag1)
@@ -751,7 +759,8 @@ namespace SyroZo
                 // Refreshes the surface-curvature factor before it is read below.
                 CalculateKHbetaDefaultValues();
                 for (int counterj = 0; counterj < masterdb.Count; counterj++)
-                    if ((masterdb[counterj] as List<string>)[1].Trim() == "pKH:=")
+                    if ((masterdb[counterj] as List<string>)[1].Trim() == "pKH:=" &&
+                        !(masterdb[counterj] as List<string>)[0].Contains("+"))
                     {
                         dbentrynum = Convert.ToInt16((masterdb[counterj] as List<string>)[0]) - 1;
                         logKH = 0;
@@ -775,7 +784,10 @@ namespace SyroZo
 
             // The gray color on btnSolidPhases is what disables this button too.
             if (btnSolidPhases.BackColor == Color.Gray)
+            {
+                fileWasModified = filewasmodifiedANDnotcomputed;
                 return;
+            }
 
             Visible = false;
             new SpecialDefinitions().ShowDialog();
@@ -798,7 +810,10 @@ namespace SyroZo
 
 
             if (btnSolidPhases.BackColor == Color.Gray)
+            {
+                fileWasModified = filewasmodifiedANDnotcomputed;
                 return;
+            }
 
             Visible = false;
             new SolidPhases().ShowDialog();
@@ -823,7 +838,10 @@ namespace SyroZo
 
 
             if (btnGasPhases.BackColor == Color.Gray)
+            {
+                fileWasModified = filewasmodifiedANDnotcomputed;
                 return;
+            }
 
             Visible = false;
             new GasPhases().ShowDialog();
@@ -845,7 +863,10 @@ namespace SyroZo
             fileWasModified = false;
 
             if (btnRedoxCouples.BackColor == Color.Gray)
+            {
+                fileWasModified = filewasmodifiedANDnotcomputed;
                 return;
+            }
 
             Visible = false;
             new RedoxCouples().ShowDialog();
