@@ -801,6 +801,7 @@ namespace SyroZo
                 // file on disk.
                 fileWasModified = false;
                 fileNotSavedMemo.Hide();
+                savedsettings_fileVersionNumber = Convert.ToDouble(Program.SyroZoVersionNumber, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception ex)  //a catch is always needed with a try
             {

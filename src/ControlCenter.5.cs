@@ -1203,9 +1203,9 @@ namespace SyroZo
                 tt = tt + "\r\nRecommend resaving file using current SyroZo version 3.4.";
                 toolTipModifiedFileMemo.SetToolTip(fileNotSavedMemo, tt);
             }
-            // When no modification was found, the label ends up hidden here regardless of the
-            // branch above.
-            if (fileWasModified == false)
+            // When no modification was found and the file version needs no advice, the label
+            // ends up hidden here.
+            if (fileWasModified == false && !(savedsettings_fileVersionNumber < 3.4))
             {
                 // This Hide runs after the version branch, so in the unmodified case it decides
                 // the final visibility of the label.
