@@ -269,7 +269,6 @@ namespace SyroZo
             {
                 ControlCenter.fileWasModified = temp;
             }
-            ControlCenter.fileWasModified = false;
             ControlCenter.doneOnExit = false;
             Determinewhichbtnisactive();
         }
@@ -389,7 +388,6 @@ namespace SyroZo
                     if (ControlCenter.adsDataUnits.Contains("m2") || ControlCenter.adsDataUnits.Contains("m²"))
                     {
                         System.Windows.Forms.MessageBox.Show("The adsorption data units entered [" + ControlCenter.adsDataUnits + "] requires that all of the minerals entered for the adsorption model also contain solids concentration data and specific surface area data.\r\n\r\nPlease go back and complete this required information, or else change the adsorption data units to mol/L or mmol/L or μmol/L units.", "Adsorption Unit Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                        this.Close();
                         return;
                     }
 
@@ -397,7 +395,6 @@ namespace SyroZo
                     if (ControlCenter.adsDataUnits.Contains("g"))
                     {
                         System.Windows.Forms.MessageBox.Show("The adsorption data units entered [" + ControlCenter.adsDataUnits + "] requires that all of the minerals entered for the adsorption model also contain solids concentration data.\r\n\r\nPlease go back and complete this required information, or else change the adsorption data units to mol/L or mmol/L or μmol/L units.", "Adsorption Unit Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                        this.Close();
                         return;
                     }
             }
