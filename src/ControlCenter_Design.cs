@@ -254,6 +254,11 @@ namespace SyroZo
             ControlCenter.currentsettings_initialRelativeHumidity.RemoveAt(setOld);
             ControlCenter.currentsettings_redoxCouplePresent.RemoveAt(setOld);
             ControlCenter.currentsettings_redoxConditions.RemoveAt(setOld);
+            ControlCenter.runAqueousSpeciationOnly.RemoveAt(setOld);
+            ControlCenter.runAqueousSpeciation.RemoveAt(setOld);
+            ControlCenter.runSolidSpeciation.RemoveAt(setOld);
+            ControlCenter.runGasSpeciation.RemoveAt(setOld);
+            ControlCenter.runRedoxSpeciation.RemoveAt(setOld);
             ControlCenter.adsDataListAll.RemoveAt(setOld);
             ControlCenter.mineral_conc.RemoveAt(setOld);
             ControlCenter.mineral_SSA.RemoveAt(setOld);
@@ -419,15 +424,14 @@ namespace SyroZo
                     ((ControlCenter.currentsettings_EditCurves[setNew] as ArrayList)[i] as List<string>).Add(((ControlCenter.currentsettings_EditCurves[setOld] as ArrayList)[i] as List<string>)[j]);
                 }
             }
-            // These assignments share the same List<bool> object between both sets, unlike the
-            // element-by-element copies above. After this, a change to one set's grid or display
-            // flags also shows in the other set.
-            ControlCenter.currentsettings_ModelReactionGrid_Use[setNew] = ControlCenter.currentsettings_ModelReactionGrid_Use[setOld];
-            ControlCenter.currentsettings_ModelReactionGrid_Gmax[setNew] = ControlCenter.currentsettings_ModelReactionGrid_Gmax[setOld];
-            ControlCenter.currentsettings_ModelReactionGrid_fitpK[setNew] = ControlCenter.currentsettings_ModelReactionGrid_fitpK[setOld];
-            ControlCenter.currentsettings_showdata[setNew] = ControlCenter.currentsettings_showdata[setOld];
-            ControlCenter.currentsettings_showcurve[setNew] = ControlCenter.currentsettings_showcurve[setOld];
-            ControlCenter.currentsettings_fitdata[setNew] = ControlCenter.currentsettings_fitdata[setOld];
+            // These assignments give each set its own List<bool> copy, like the element-by-element
+            // copies above, so a change to one set's grid or display flags stays in that set.
+            ControlCenter.currentsettings_ModelReactionGrid_Use[setNew] = new List<bool>(ControlCenter.currentsettings_ModelReactionGrid_Use[setOld] as List<bool>);
+            ControlCenter.currentsettings_ModelReactionGrid_Gmax[setNew] = new List<bool>(ControlCenter.currentsettings_ModelReactionGrid_Gmax[setOld] as List<bool>);
+            ControlCenter.currentsettings_ModelReactionGrid_fitpK[setNew] = new List<bool>(ControlCenter.currentsettings_ModelReactionGrid_fitpK[setOld] as List<bool>);
+            ControlCenter.currentsettings_showdata[setNew] = new List<bool>(ControlCenter.currentsettings_showdata[setOld] as List<bool>);
+            ControlCenter.currentsettings_showcurve[setNew] = new List<bool>(ControlCenter.currentsettings_showcurve[setOld] as List<bool>);
+            ControlCenter.currentsettings_fitdata[setNew] = new List<bool>(ControlCenter.currentsettings_fitdata[setOld] as List<bool>);
         }
 
         /// <summary>
