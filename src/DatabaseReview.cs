@@ -756,6 +756,7 @@ namespace SyroZo
                     // -2 tells showReactionText to clear every field when the filter leaves no
                     // rows.
                     showReactionText(false, -2);
+                    currentgridRowIDnumber = 0;
                 }
 
                 foreach (int i in userdefineddbRelevantRxns_short)
@@ -2344,6 +2345,7 @@ namespace SyroZo
             }
             else
             {
+                currentgridRowIDnumber = 0;
                 lblCatType.Text = "";
                 lblReactionDisplay.Text = "";
                 txtbxpK.Text = "";
@@ -2734,7 +2736,10 @@ namespace SyroZo
                 {
                     txtbxpK.Text = tempstr;
                 }
-                (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>)[2] = tempstr;
+                if (currentgridRowIDnumber > 0)
+                {
+                    (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>)[2] = tempstr;
+                }
                 txtbxpK.BackColor = Color.White;
                 dbsummaryUpdate();
                 if (keypressnext == true)
@@ -2883,7 +2888,7 @@ namespace SyroZo
                 }
 
                 // dH is stored after the "dH:=" key; an entry without that key keeps no dH value.
-                for (int i = 0; i < (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Count; i++)
+                for (int i = 0; currentgridRowIDnumber > 0 && i < (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Count; i++)
                 {
                     if ((userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>)[i].Trim() == "dH:=")
                     {
@@ -3028,7 +3033,7 @@ namespace SyroZo
                 }
 
                 // T is stored after the "T:=" key; an entry without that key keeps no T value.
-                for (int i = 0; i < (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Count; i++)
+                for (int i = 0; currentgridRowIDnumber > 0 && i < (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Count; i++)
                 {
                     if ((userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>)[i].Trim() == "T:=")
                     {
@@ -3076,7 +3081,7 @@ namespace SyroZo
             txtBxReference.Text = tempstr;
 
             // Revise value in array
-            for (int i = 0; i < (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Count; i++)
+            for (int i = 0; currentgridRowIDnumber > 0 && i < (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Count; i++)
             {
                 if ((userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>)[i].Trim() == "ref:=")
                 {
@@ -3087,7 +3092,7 @@ namespace SyroZo
             }
 
             // Add reference segment to rxn
-            if (foundref == false && tempstr.Length > 0)
+            if (foundref == false && tempstr.Length > 0 && currentgridRowIDnumber > 0)
             {
                 (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Add("ref:=");
                 (userdefineddbTemp[(currentgridRowIDnumber - 1)] as List<string>).Add(tempstr);
