@@ -1961,6 +1961,10 @@ namespace SyroZo
             if (reactionDatalist.Count == 0)
             {
                 lblReactionDisplay.Text = "No reaction entered.";
+                rxnHasH_OH = false;
+                speciesNewRedoxAddedreactant = 0;
+                speciesNewRedoxAddedproduct = 0;
+                rxnLooksCompleted = false;
                 return;
             }
             Int32 ln1 = 0;
