@@ -570,12 +570,16 @@ namespace SyroZo
         }
 
         /// <summary>
-        /// Adds a reaction directly below the selected one, or a default first reaction when none
-        /// is selected.
+        /// Adds a reaction directly below the selected one, or below the last one when none is
+        /// selected. An empty list gets a default first reaction.
         /// </summary>
         private void BtnAddNewReaction_Click(object sender, EventArgs e)
         {
             int rowCount = dataGridIonAdsModelParameters.RowCount;
+            if (rowCount > 0 && currentRowNumber == 0)
+            {
+                currentRowNumber = rowCount;
+            }
             if (rowCount == 0 || currentRowNumber == 0)
             {
                 // Defaults: surface "surface" with stoichiometry 1, product "product" with -1
@@ -855,7 +859,7 @@ namespace SyroZo
                     info = "Surface Adsorption Maximum (Гmax)\r\n     in " + units + " = " + adsorptionMaximum;
                     info = info + "\r\n     in mol/L = " + molPerLiter.ToString() + "\r\n";
                 }
-                else if (units.Contains("/m²"))
+                else if (units.Contains("/m²") && surfaceArea.Trim() != "")
                 {
                     // Example: 2 per m² at 2 g/L and 50 m²/g gives 200 / 1e6 = 0.0002 mol/L.
                     molPerLiter = Convert.ToDouble(adsorptionMaximum) * Convert.ToDouble(solidsConc) * Convert.ToDouble(surfaceArea) / 1e+06;
@@ -2050,7 +2054,7 @@ namespace SyroZo
         /// </summary>
         private void LinkLblMoveDown_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (currentRowNumber >= dataGridIonAdsModelParameters.RowCount)
+            if (currentRowNumber < 1 || currentRowNumber >= dataGridIonAdsModelParameters.RowCount)
             {
                 return;
             }
