@@ -194,13 +194,13 @@ namespace SyroZo
         {
             if (Program.usingPeriod_DecimalSeparation)
             {
-                // The weight here has five decimals. Any edit must change both branches together
+                // The weight here has four decimals. Any edit must change both branches together
                 // so the two separators stay in step.
-                nameOfElement.Text = "actinium \r\nat. wgt. = 227.70278" + "\r\n\r\n[Rn] 6d1 7s2";
+                nameOfElement.Text = "actinium \r\nat. wgt. = 227.0278" + "\r\n\r\n[Rn] 6d1 7s2";
             }
             else
             {
-                nameOfElement.Text = "actinium \r\nat. wgt. = 227,70278" + "\r\n\r\n[Rn] 6d1 7s2";
+                nameOfElement.Text = "actinium \r\nat. wgt. = 227,0278" + "\r\n\r\n[Rn] 6d1 7s2";
             }
             SelectFromListOfIonsInvolved("89");
         }
