@@ -322,7 +322,7 @@ namespace SyroZo
                         if (titrationConcAcidtoBaseVolumeEquivalencyMultiplier != 0.0)
                         {
                             // The left value is scaled by the acid-to-base multiplier only when
-                            // that multiplier is nonzero. The right value is always used unscaled.
+                            // that multiplier is nonzero. The right value is scaled the same way.
                             acidvalueLeft = Convert.ToDouble((titrationList[h - 1] as List<string>)[1]) / titrationConcAcidtoBaseVolumeEquivalencyMultiplier;
                         }
                         else
@@ -330,6 +330,10 @@ namespace SyroZo
                             acidvalueLeft = Convert.ToDouble((titrationList[h - 1] as List<string>)[1]);
                         }
                         acidvalueRight = Convert.ToDouble((titrationList[h] as List<string>)[1]);
+                        if (titrationConcAcidtoBaseVolumeEquivalencyMultiplier != 0.0)
+                        {
+                            acidvalueRight = acidvalueRight / titrationConcAcidtoBaseVolumeEquivalencyMultiplier;
+                        }
 
                         // An exact zero at either end of the interval is taken as the ZPT
                         // directly, with no interpolation.
