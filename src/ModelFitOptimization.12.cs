@@ -589,8 +589,7 @@ namespace SyroZo
               
                 if (componentID != "H(+)" && componentID != "OH(-)" && componentID != "H2O(0)" && componentID != "e(-)")
                 {
-                    // Any parse or index failure for this component is swallowed. Its coupled
-                    // totals below then use whatever was reached, possibly zero.
+                    // Any parse or index failure for this component is passed on to the caller.
                     try
                     {
                         if ((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList).Count > j)
@@ -602,8 +601,9 @@ namespace SyroZo
                             conctotaleditedBool = Convert.ToBoolean((((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList)[j]) as List<string>)[6]);
 
                             // A titration curve always uses the constant-concentration branch, so
-                            // titrant can be added to it.
+                            // titrant can be added to it. So does a row that holds no pH data yet.
                             if (useconcs == true && conctotaleditedBool != false
+                                && (((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList)[j]) as List<string>).Count > 10
                                 && titrationCurveDesired == false) // when titration is desired, need to use default CR routine
                             {
 
@@ -831,6 +831,7 @@ namespace SyroZo
                     }
                     catch
                     {
+                        throw;
                         
                     }
 
