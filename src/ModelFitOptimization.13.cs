@@ -129,6 +129,10 @@ namespace SyroZo
                     {
                         lowMidPrediction = 0.0;
                     }
+                    else if (midpH == lowpH)
+                    {
+                        lowMidPrediction = midConc;
+                    }
                     else
                     {
                         double slopeLowMid = (midConc - lowConc) / (midpH - lowpH);
@@ -147,6 +151,10 @@ namespace SyroZo
                     if (highConc == 0.0)
                     {
                         midHighPrediction = 0.0;
+                    }
+                    else if (highpH == midpH)
+                    {
+                        midHighPrediction = highConc;
                     }
                     else
                     {
