@@ -135,13 +135,13 @@ namespace SyroZo
                 counterlabel.Text = @"Calculating for pH = " + Convert.ToString(ppH);
                 counterlabel.Refresh();
             }
-            // A NaN left from an earlier step is replaced by the aqueous total. The test compares
-            // the string form with "NaN" instead of using double.IsNaN. Indexing goes through
+            // A NaN left from an earlier step is replaced by the aqueous total. The test uses
+            // double.IsNaN. Indexing goes through
             // altSpeciesID, so index i and the stored slot can differ.
             for (int i = 0; i < listspecies_equilconc.Count; i++)
             {
                 double mostrecentconc = listspecies_equilconc[altSpeciesID[i]];
-                if (Convert.ToString(mostrecentconc) == "NaN")
+                if (double.IsNaN(mostrecentconc))
                 {
                     listspecies_equilconc[altSpeciesID[i]] = listspecies_aqueousTotalconc[altSpeciesID[i]];
                 }
