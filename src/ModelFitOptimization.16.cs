@@ -100,7 +100,7 @@ namespace SyroZo
                 pickLowestSI = true;
             }
 
-            // The index of OH(-) may be -1 when that component is absent, and it is later used as
+            // The index of OH(-) may be -1 when that component is absent, and it is later mapped to
             // a species index for infinite solids.
             int hydroxideIndex = listcomponent_ID.IndexOf("OH(-)");
 
@@ -851,7 +851,10 @@ namespace SyroZo
                                         valueC = 1d;
                                         // For an infinite solid the limiting amount is then read
                                         // from the OH(-) species index.
-                                        speciesIndex = hydroxideIndex;
+                                        if (hydroxideIndex > -1)
+                                        {
+                                            speciesIndex = altSpeciesID[hydroxideIndex];
+                                        }
                                     }
                                     else if (valueC <= 0d)
                                     {
