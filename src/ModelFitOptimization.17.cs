@@ -952,6 +952,7 @@ namespace SyroZo
                     }
                     if (redoxCanExist)
                     {
+                        bool adsorbedAddedToAqueous = false;
                         for (int p = 0; p < (listcomponent_listofSpeciesMultiplier[speciesIDPerm2] as List<double>).Count; p++)
                         {
                             AQL = (listcomponent_listofSpeciesMultiplier[speciesIDPerm2] as List<double>)[p];
@@ -962,7 +963,11 @@ namespace SyroZo
                                 solidconc = Math.Pow(totalatmost_solid, (listcomponent_listofSpeciesMultiplier[speciesIDPerm2] as List<double>)[p]);
                                 listspecies_equilconc[p] = listspecies_equilconc[p] * solidconc;
                                 listcomponent_aqueousTotalconc[p] = Lxpreconc_actual[p] * solidconc;
-                                listcomponent_aqueousTotalconc[speciesIDPerm2] = listcomponent_aqueousTotalconc[speciesIDPerm2] + listcomponent_adsorbedTotalconc[speciesIDPerm2];
+                                if (!adsorbedAddedToAqueous)
+                                {
+                                    listcomponent_aqueousTotalconc[speciesIDPerm2] = listcomponent_aqueousTotalconc[speciesIDPerm2] + listcomponent_adsorbedTotalconc[speciesIDPerm2];
+                                    adsorbedAddedToAqueous = true;
+                                }
                             }
                         }
                     }
