@@ -335,13 +335,12 @@ namespace SyroZo
             }
             for (int i = 0; i < protonIDs.Count; i++)
             {
-                // The guard uses memberConcs at the proton's position, not protonConcs, so it
-                // depends on the member at that same list position.
-                if (protonIsOxidized[i] && memberConcs[i] > 0d)
+                // The guard uses the proton's own concentration, so the logarithm stays defined.
+                if (protonIsOxidized[i] && protonConcs[i] > 0d)
                 {
                     logK = logK + protonScaledCoefficients[i] * Math.Log10(protonConcs[i]);
                 }
-                else if (!protonIsOxidized[i] && memberConcs[i] > 0d)
+                else if (!protonIsOxidized[i] && protonConcs[i] > 0d)
                 {
                     logK = logK - protonScaledCoefficients[i] * Math.Log10(protonConcs[i]);
                 }
