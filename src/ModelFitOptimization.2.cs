@@ -408,7 +408,7 @@ namespace SyroZo
             else
             {
                 // Total area = SSA × mass. Example: 50 m²/g × 10 g/L = 500 m²/L.
-                totalMineralsSurfaceArea = System.Convert.ToDouble(tempvar3) * System.Convert.ToDouble(tempvar2);
+                totalMineralsSurfaceArea = System.Convert.ToDouble(tempvar3) * totalMineralsMass_gramsperliter;
             }
 
             if (totalMineralsMass_gramsperliter > 0.0)
@@ -1125,6 +1125,7 @@ namespace SyroZo
                                 + "\r\n\r\nPlease fix this before you continue with the SyroZo calculations.",
                                 "acid/base titration error.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Close();
+                    return;
                 }
 
                 // Equivalent volume ratio = (Cbase·zbase) / (Cacid·zacid). Example: 0.1 M base
@@ -1358,7 +1359,7 @@ namespace SyroZo
                 }
 
                 // napd is -1 when the selected item is not a component, such as Ionic Strength.
-                // The solids loop below indexes with it either way.
+                // The solids loop below then skips the component lookup.
                 if (napd > -1 && gasesCanExist && listcomponent_useGas[napd] > -1)
                 {
                     //((g) only! not g + inert)
@@ -1372,14 +1373,14 @@ namespace SyroZo
                 {
                     if (listspecies_ID[j].EndsWith("(s)"))
                     {
-                        if (speciesXcomponent[j, napd] != "0" && listspecies_labelHowIsSolidUsed[j] != 4)
+                        if (napd > -1 && speciesXcomponent[j, napd] != "0" && listspecies_labelHowIsSolidUsed[j] != 4)
                         {
                             include1 = true;
                         }
                     }
                     if (listspecies_ID[j].EndsWith("(ℓ)"))
                     {
-                        if (speciesXcomponent[j, napd] != "0" && listspecies_labelHowIsSolidUsed[j] != 4)
+                        if (napd > -1 && speciesXcomponent[j, napd] != "0" && listspecies_labelHowIsSolidUsed[j] != 4)
                         {
                             include2 = true;
                         }
