@@ -170,9 +170,9 @@ namespace SyroZo
             // initialpe is overwritten with the reset value, not the start value. It then marks
             // the one scan value whose speciation is snapshotted for later restore. In Eh mode it
             // is set to the Eh value below, because pe then holds Eh.
-            initialpe = redoxValue_pe;
             zgHighlightHLineCurve_pepH.Clear();
             redoxValue_pe = Convert.ToDouble(txtBxpe_reset.Text);
+            initialpe = redoxValue_pe;
             if (rdBnUsingpevalues.Checked)
             {
                 redoxValue_Eh = redoxValue_pe * ln10 * R * kelvin / F;
@@ -780,6 +780,8 @@ namespace SyroZo
                                 o1 = (listpepHmenuItems_crosslist[k1l] as List<int>)[j1];
                                 if (!listspecies_ID[o1].EndsWith("(g)") && !listspecies_ID[o1].EndsWith("(s)") && !listspecies_ID[o1].EndsWith("(ℓ)"))
                                     conc = Convert.ToDouble((speciationgridConcentration[k1] as List<string>)[o1]);
+                                else
+                                    conc = 0;
                                 if (listspecies_ID[o1] == "CO2(0)" && rememberCh4star > -1)
                                     conc += Convert.ToDouble((speciationgridConcentration[k1] as List<string>)[rememberCh4star]);
 
