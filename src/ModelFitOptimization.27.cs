@@ -104,7 +104,7 @@ namespace SyroZo
             // speciationgridpHIf[i1 + 1] in range for the last row read.
             int BLstartrow = currentEndpHrow;
 
-            if (currentEndpHrow > speciationgridpHIf.Count)
+            if (currentEndpHrow > speciationgridpHIf.Count - 2)
             {
                 BLstartrow = speciationgridpHIf.Count - 2;
             }
