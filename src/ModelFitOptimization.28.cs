@@ -275,12 +275,10 @@ namespace SyroZo
 
                         if (kc == (columncount - 1))  // this is analysis for the last column - which must be LC
                         {
-                            // This row lookup uses th - currentStartpHrow + 1, while the cells
-                            // above use th + 1; the two rows match only when currentStartpHrow is
-                            // zero.
-                            string pHER = ((dataanalysisArrayList[selectedWhichComponent] as ArrayList)[th - currentStartpHrow + 1] as List<string>)[0];
+                            // This row lookup uses th + 1, the same data row as the cells above.
+                            string pHER = ((dataanalysisArrayList[selectedWhichComponent] as ArrayList)[th + 1] as List<string>)[0];
                             string pHSP;
-                            string lcvalu = ((dataanalysisArrayList[selectedWhichComponent] as ArrayList)[th - currentStartpHrow + 1] as List<string>)[5];
+                            string lcvalu = ((dataanalysisArrayList[selectedWhichComponent] as ArrayList)[th + 1] as List<string>)[5];
                             // The scan resumes from cntspref instead of 2, so the speciation rows
                             // are searched forward once across all pH rows instead of from the top
                             // each time. When "analyze each loop" is checked, a pH can repeat, so
@@ -453,6 +451,7 @@ namespace SyroZo
             bool preAccountMoles = false;
             int columncount;
 
+            if (currentEndpHrow > speciationgridpHIf.Count - 2) currentEndpHrow = speciationgridpHIf.Count - 2;
             int drawrows = currentEndpHrow - currentStartpHrow + 1;
             currentStartpHrowlist[4] = currentStartpHrow;
             currentEndpHrowlist[4] = currentEndpHrow;
