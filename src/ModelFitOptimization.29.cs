@@ -78,7 +78,7 @@ namespace SyroZo
 
             // The end row is clamped when it is beyond the data. Data for grid row r is read from
             // speciationgridpHIf[r + 1], so the last usable value is Count - 2.
-            if (currentEndpHrow > speciationgridpHIf.Count)
+            if (currentEndpHrow > speciationgridpHIf.Count - 2)
                 endpHrow = speciationgridpHIf.Count - 2;
 
             // The count is one more than the data rows filled, because grid row 0 is kept for the
