@@ -60,7 +60,7 @@ namespace SyroZo
             int actualEndRowTotalForLoop = currentEndpHrow;
             // Clamps the end row when it runs past the data; the -2 accounts for the header row
             // and the k+1 offset used in the loops below.
-            if (currentEndpHrow > speciationgridpHIf.Count)
+            if (currentEndpHrow > speciationgridpHIf.Count - 2)
                 actualEndRowTotalForLoop = speciationgridpHIf.Count - 2;
 
             // Includes one extra row, which becomes the units row at index 0.
@@ -610,7 +610,7 @@ namespace SyroZo
 
             // FIGURE OUT THE CURRENT END ROW
             int actualEndRowTotalForLoop = currentEndpHrow;
-            if (currentEndpHrow > speciationgridpHIf.Count)
+            if (currentEndpHrow > speciationgridpHIf.Count - 2)
                 actualEndRowTotalForLoop = speciationgridpHIf.Count - 2;
 
             int actualTotalForLoopgas = actualEndRowTotalForLoop - currentStartpHrow + 1;
