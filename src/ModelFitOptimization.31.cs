@@ -83,6 +83,7 @@ namespace SyroZo
                 double PZC = 0;
                 int PZCnumberfound = 0;
                 double prevChargeBalanceValue;
+                bool prevChargeBalanceKept = false;
                 double swapValue;
 
                 double maxforscale = 0;
@@ -1148,7 +1149,7 @@ namespace SyroZo
                         }
                         //CHARGE BALANCE ENDS HERE
                         //Calculate PZC from Charge Balance
-                        if (i > 2 && Math.Sign(prevChargeBalanceValue) != Math.Sign(currentChargeBalanceValue))
+                        if (prevChargeBalanceKept && Math.Sign(prevChargeBalanceValue) != Math.Sign(currentChargeBalanceValue))
                         {
                             PZCSlope = (prevpHvalue - currentpHvalue) / (prevChargeBalanceValue - currentChargeBalanceValue);
                             PZC = prevpHvalue - PZCSlope * prevChargeBalanceValue;
@@ -1158,6 +1159,7 @@ namespace SyroZo
                         // bracket.
                         prevChargeBalanceValue = currentChargeBalanceValue;
                         prevpHvalue = currentpHvalue;
+                        prevChargeBalanceKept = true;
                     }
 
                 }
