@@ -442,22 +442,22 @@ namespace SyroZo
 								{
 									if (this.chkBxShowpHonXaxis.Checked)
 									{
-										(this.curveSetLCerror_Results[3] as LineItem).AddPoint(pH, value);
+										(this.curveSetLCerror_Results[2] as LineItem).AddPoint(pH, value);
 									}
 									else
 									{
-										(this.curveSetLCerror_Results[3] as LineItem).AddPoint(value, pH);
+										(this.curveSetLCerror_Results[2] as LineItem).AddPoint(value, pH);
 									}
 								}
 								else if (ionicError && Program.showIerror)
 								{
 									if (this.chkBxShowpHonXaxis.Checked)
 									{
-										(this.curveSetIerror_Results[3] as LineItem).AddPoint(pH, value);
+										(this.curveSetIerror_Results[2] as LineItem).AddPoint(pH, value);
 									}
 									else
 									{
-										(this.curveSetIerror_Results[3] as LineItem).AddPoint(value, pH);
+										(this.curveSetIerror_Results[2] as LineItem).AddPoint(value, pH);
 									}
 								}
 								if (value != 0)
