@@ -587,13 +587,13 @@ namespace SyroZo
 							if (this.chkBxShowpHonXaxis.Checked)
 							{
 								value = (this.curveSetAdsorptionResults[x] as LineItem).Points[y].Y;
-								value = value * scaleFactor;
+								value = value * scaleFactor / ScaleAppliedTo((this.curveSetAdsorptionResults[x] as LineItem).Points[y], scaleFactor);
 								(this.curveSetAdsorptionResults[x] as LineItem).Points[y].Y = value;
 							}
 							else
 							{
 								value = (this.curveSetAdsorptionResults[x] as LineItem).Points[y].X;
-								value = value * scaleFactor;
+								value = value * scaleFactor / ScaleAppliedTo((this.curveSetAdsorptionResults[x] as LineItem).Points[y], scaleFactor);
 								(this.curveSetAdsorptionResults[x] as LineItem).Points[y].X = value;
 							}
 						}
@@ -603,13 +603,13 @@ namespace SyroZo
 						if (this.chkBxShowpHonXaxis.Checked)
 						{
 							value = (this.curveSetLCerror_Results[2] as LineItem).Points[z].Y;
-							value = value * scaleFactor;
+							value = value * scaleFactor / ScaleAppliedTo((this.curveSetLCerror_Results[2] as LineItem).Points[z], scaleFactor);
 							(this.curveSetLCerror_Results[2] as LineItem).Points[z].Y = value;
 						}
 						else
 						{
 							value = (this.curveSetLCerror_Results[2] as LineItem).Points[z].X;
-							value = value * scaleFactor;
+							value = value * scaleFactor / ScaleAppliedTo((this.curveSetLCerror_Results[2] as LineItem).Points[z], scaleFactor);
 							(this.curveSetLCerror_Results[2] as LineItem).Points[z].X = value;
 						}
 					}
@@ -618,13 +618,13 @@ namespace SyroZo
 						if (this.chkBxShowpHonXaxis.Checked)
 						{
 							value = (this.curveSetIerror_Results[2] as LineItem).Points[aa].Y;
-							value = value * scaleFactor;
+							value = value * scaleFactor / ScaleAppliedTo((this.curveSetIerror_Results[2] as LineItem).Points[aa], scaleFactor);
 							(this.curveSetIerror_Results[2] as LineItem).Points[aa].Y = value;
 						}
 						else
 						{
 							value = (this.curveSetIerror_Results[2] as LineItem).Points[aa].X;
-							value = value * scaleFactor;
+							value = value * scaleFactor / ScaleAppliedTo((this.curveSetIerror_Results[2] as LineItem).Points[aa], scaleFactor);
 							(this.curveSetIerror_Results[2] as LineItem).Points[aa].X = value;
 						}
 					}
@@ -633,6 +633,11 @@ namespace SyroZo
 					range = range * scaleFactor;
 					yMax = yMax * scaleFactor;
 					yMin = yMin * scaleFactor;
+				}
+				else
+				{
+					RestoreScaledPoints(this.curveSetAdsorptionResults);
+					RestoreScaledPoints(new[] { this.curveSetLCerror_Results[2], this.curveSetIerror_Results[2] });
 				}
 				if (!this.chkBx_Concincr.Checked)
 				{

@@ -85,7 +85,7 @@ namespace SyroZo
             // Curves are only emptied when this is the first solids tab item or nothing is being
             // overlaid. Otherwise the earlier curves stay so that overlays or the "ALL Solids"
             // view can build on them.
-            if (lastSOLIDtabitemshown == 0 || (!chkBxSolidsOverlay.Checked && Program.showlegend && cmbBxSelectSolidIon.SelectedItem.ToString() != "ALL Solids"))
+            if (lastSOLIDtabitemshown == 0 || (!chkBxSolidsOverlay.Checked && cmbBxSelectSolidIon.SelectedItem.ToString() != "ALL Solids"))
                 for (int ind = 0; ind < curveSetSolidsResults.Count; ind++)
                 {
                     (curveSetSolidsResults[ind] as LineItem).Label.Text = "";
@@ -545,13 +545,13 @@ namespace SyroZo
                             if (this.chkBxShowpHonXaxis.Checked)
                             {
                                 tempresult = ((curveSetSolidsResults[crv] as LineItem).Points[pt] as PointPairBase).Y;
-                                tempresult *= tempNonLinX;
+                                tempresult *= tempNonLinX / ScaleAppliedTo((curveSetSolidsResults[crv] as LineItem).Points[pt], tempNonLinX);
                                 ((curveSetSolidsResults[crv] as LineItem).Points[pt] as PointPairBase).Y = tempresult;
                             }
                             else
                             {
                                 tempresult = ((curveSetSolidsResults[crv] as LineItem).Points[pt] as PointPairBase).X;
-                                tempresult *= tempNonLinX;
+                                tempresult *= tempNonLinX / ScaleAppliedTo((curveSetSolidsResults[crv] as LineItem).Points[pt], tempNonLinX);
                                 ((curveSetSolidsResults[crv] as LineItem).Points[pt] as PointPairBase).X = tempresult;
                             }
                         }
@@ -560,13 +560,13 @@ namespace SyroZo
                         if (this.chkBxShowpHonXaxis.Checked)
                         {
                             tempresult = ((curveSetLCerror_Results[4] as LineItem).Points[pt] as PointPairBase).Y;
-                            tempresult *= tempNonLinX;
+                            tempresult *= tempNonLinX / ScaleAppliedTo((curveSetLCerror_Results[4] as LineItem).Points[pt], tempNonLinX);
                             ((curveSetLCerror_Results[4] as LineItem).Points[pt] as PointPairBase).Y = tempresult;
                         }
                         else
                         {
                             tempresult = ((curveSetLCerror_Results[4] as LineItem).Points[pt] as PointPairBase).X;
-                            tempresult *= tempNonLinX;
+                            tempresult *= tempNonLinX / ScaleAppliedTo((curveSetLCerror_Results[4] as LineItem).Points[pt], tempNonLinX);
                             ((curveSetLCerror_Results[4] as LineItem).Points[pt] as PointPairBase).X = tempresult;
                         }
                     }
@@ -575,19 +575,24 @@ namespace SyroZo
                         if (this.chkBxShowpHonXaxis.Checked)
                         {
                             tempresult = ((curveSetIerror_Results[4] as LineItem).Points[pt] as PointPairBase).Y;
-                            tempresult *= tempNonLinX;
+                            tempresult *= tempNonLinX / ScaleAppliedTo((curveSetIerror_Results[4] as LineItem).Points[pt], tempNonLinX);
                             ((curveSetIerror_Results[4] as LineItem).Points[pt] as PointPairBase).Y = tempresult;
                         }
                         else
                         {
                             tempresult = ((curveSetIerror_Results[4] as LineItem).Points[pt] as PointPairBase).X;
-                            tempresult *= tempNonLinX;
+                            tempresult *= tempNonLinX / ScaleAppliedTo((curveSetIerror_Results[4] as LineItem).Points[pt], tempNonLinX);
                             ((curveSetIerror_Results[4] as LineItem).Points[pt] as PointPairBase).X = tempresult;
                         }
                     }
                     yrange = yrange * tempNonLinX;
                     overall_max = overall_max * tempNonLinX;
                     overall_min = overall_min * tempNonLinX;
+                }
+                else
+                {
+                    RestoreScaledPoints(curveSetSolidsResults);
+                    RestoreScaledPoints(new[] { curveSetLCerror_Results[4], curveSetIerror_Results[4] });
                 }
 
                 // to make tick marks as easy to read as possible
@@ -878,6 +883,27 @@ namespace SyroZo
                     this.zedGraphSolids.Refresh();
                 }
             }
+        }
+
+        // Returns the scale factor already applied to a point (1 if none) and records the new one.
+        private static double ScaleAppliedTo(PointPair point, double factor)
+        {
+            double applied = (point.Tag is double) ? (double)point.Tag : 1.0;
+            point.Tag = factor;
+            return applied;
+        }
+
+        // Points kept from an earlier rescaled call go back to their plain values.
+        private void RestoreScaledPoints(IEnumerable curves)
+        {
+            foreach (LineItem crv in curves)
+                for (int pt = 0; pt < crv.Points.Count; pt++)
+                {
+                    if (this.chkBxShowpHonXaxis.Checked)
+                        crv.Points[pt].Y /= ScaleAppliedTo(crv.Points[pt], 1.0);
+                    else
+                        crv.Points[pt].X /= ScaleAppliedTo(crv.Points[pt], 1.0);
+                }
         }
 
 

@@ -122,7 +122,7 @@ namespace SyroZo
             else if (tempunitsstr == "μmol/L") lmultiplier = 1000000;
 
 
-            if (chkBxGasesOverlay.Checked == false && Program.showlegend == true && selectedcmb != "ALL Gases" && selectedcmb != "ALL (g)+(inert)")
+            if (chkBxGasesOverlay.Checked == false && selectedcmb != "ALL Gases" && selectedcmb != "ALL (g)+(inert)")
             {
                 for (i = 0; i < curveSetGasesResults.Count; i++)
                 {
@@ -132,7 +132,7 @@ namespace SyroZo
             }
 
             // Reset the axis labels
-            if (chkBxGasesOverlay.Checked == false && Program.showlegend == true && selectedcmb != "ALL (g)+(inert)")
+            if (chkBxGasesOverlay.Checked == false && selectedcmb != "ALL (g)+(inert)")
             {
                 (curveSetGasesResults[0] as LineItem).Label.Text = "";
                 (curveSetGasesResults[0] as LineItem).Clear();
@@ -1245,13 +1245,13 @@ namespace SyroZo
                             if (chkBxShowpHonXaxis.Checked == true)
                             {
                                 currentpHvalue = ((curveSetGasesResults[i] as LineItem).Points[j] as PointPairBase).Y;
-                                currentpHvalue = currentpHvalue * tempvar;
+                                currentpHvalue = currentpHvalue * tempvar / ScaleAppliedTo((curveSetGasesResults[i] as LineItem).Points[j], tempvar);
                                 ((curveSetGasesResults[i] as LineItem).Points[j] as PointPairBase).Y = currentpHvalue;
                             }
                             else
                             {
                                 currentpHvalue = ((curveSetGasesResults[i] as LineItem).Points[j] as PointPairBase).X;
-                                currentpHvalue = currentpHvalue * tempvar;
+                                currentpHvalue = currentpHvalue * tempvar / ScaleAppliedTo((curveSetGasesResults[i] as LineItem).Points[j], tempvar);
                                 ((curveSetGasesResults[i] as LineItem).Points[j] as PointPairBase).X = currentpHvalue;
                             }
                         }
@@ -1262,13 +1262,13 @@ namespace SyroZo
                         if (chkBxShowpHonXaxis.Checked == true)
                         {
                             currentpHvalue = ((curveSetLCerror_Results[5] as LineItem).Points[i] as PointPairBase).Y;
-                            currentpHvalue = currentpHvalue * tempvar;
+                            currentpHvalue = currentpHvalue * tempvar / ScaleAppliedTo((curveSetLCerror_Results[5] as LineItem).Points[i], tempvar);
                             ((curveSetLCerror_Results[5] as LineItem).Points[i] as PointPairBase).Y = currentpHvalue;
                         }
                         else
                         {
                             currentpHvalue = ((curveSetLCerror_Results[5] as LineItem).Points[i] as PointPairBase).X;
-                            currentpHvalue = currentpHvalue * tempvar;
+                            currentpHvalue = currentpHvalue * tempvar / ScaleAppliedTo((curveSetLCerror_Results[5] as LineItem).Points[i], tempvar);
                             ((curveSetLCerror_Results[5] as LineItem).Points[i] as PointPairBase).X = currentpHvalue;
                         }
                     }
@@ -1278,13 +1278,13 @@ namespace SyroZo
                         if (chkBxShowpHonXaxis.Checked == true)
                         {
                             currentpHvalue = ((curveSetIerror_Results[5] as LineItem).Points[i] as PointPairBase).Y;
-                            currentpHvalue = currentpHvalue * tempvar;
+                            currentpHvalue = currentpHvalue * tempvar / ScaleAppliedTo((curveSetIerror_Results[5] as LineItem).Points[i], tempvar);
                             ((curveSetIerror_Results[5] as LineItem).Points[i] as PointPairBase).Y = currentpHvalue;
                         }
                         else
                         {
                             currentpHvalue = ((curveSetIerror_Results[5] as LineItem).Points[i] as PointPairBase).X;
-                            currentpHvalue = currentpHvalue * tempvar;
+                            currentpHvalue = currentpHvalue * tempvar / ScaleAppliedTo((curveSetIerror_Results[5] as LineItem).Points[i], tempvar);
                             ((curveSetIerror_Results[5] as LineItem).Points[i] as PointPairBase).X = currentpHvalue;
                         }
                     }
@@ -1292,6 +1292,11 @@ namespace SyroZo
                     diff = diff * tempvar;
                     greatestconc = greatestconc * tempvar;
                     leastconc = leastconc * tempvar;
+                }
+                else
+                {
+                    RestoreScaledPoints(curveSetGasesResults);
+                    RestoreScaledPoints(new[] { curveSetLCerror_Results[5], curveSetIerror_Results[5] });
                 }
 
                 if (chkBx_Concincr.Checked == false)
