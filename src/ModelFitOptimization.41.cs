@@ -137,7 +137,7 @@ namespace SyroZo
                     }
                 }
             }
-            else if ((this.lastgraphshown == 7) && (this.rdBtGasPlotConc.Checked || this.rdBtGasPlotLog.Checked))
+            else if ((this.lastgraphshown == 7) && (this.rdBtGasPlotConc.Checked || this.rdBtGasPlotLogConc.Checked))
             {
                 this.zgGasesResultsGlobalYmax = 0.0;
                 this.zgGasesResultsGlobalYmin = 0.0;
