@@ -455,7 +455,7 @@ namespace SyroZo
 
             //========================================== FIND PH VALUE ROW FOR SELECTED VERT AXIS POINT (info from AQUEOUS SPECIALTY):
 
-            if (chkBxAnalyzeEachLoop.Checked == true || rdBtAqueousPlotLogConc.Checked == true)
+            if (chkBxAnalyzeEachLoop.Checked == true || rdBtAdsorptionPlotLogConc.Checked == true)
             {
                 // The pH lookup uses the aqueous table at the same index as the adsorbed species.
                 if (speciesnumber > -1)
