@@ -131,9 +131,9 @@ namespace SyroZo
             // holds rows from currentStartpHrow onward.
             index -= currentStartpHrow;
 
-            if (column > -1)
+            if (column > -1 && dataGridfpHOD_Titration.RowCount > index)
                 dataGridfpHOD_Titration.CurrentCell = dataGridfpHOD_Titration[column, index];
-            else
+            else if (dataGridfpHOD_Titration.RowCount > index)
                 dataGridfpHOD_Titration.CurrentCell = dataGridfpHOD_Titration[0, index];
 
             // update the titration pH value selected if it was changed
