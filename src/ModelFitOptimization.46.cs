@@ -105,14 +105,23 @@ namespace SyroZo
                     // stays partly filled.
                     for (int i = 0; i < listadsorbedcomponent_ID.Count; i++)
                     {
+                        List<string> symbolRow = new List<string>();
+                        (ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList).Add(symbolRow);
+                        symbolRow.Add(listadsorbedcomponent_ID[i]);
                         if (listadsorbedcomponent_showFitRow[i])
                         {
-                            (ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList).Add(new List<string>());
-                            ((ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>).Add(listadsorbedcomponent_ID[i]);
-                            ((ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>).Add(listadsorbedcomponent_symbol[i]);
-                            ((ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>).Add(listadsorbedcomponent_symbolname[i]);
-                            ((ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>).Add(listadsorbedcomponent_symbolsolidfill[i].ToString());
-                            ((ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>).Add(listadsorbedcomponent_symbolsize[i]);
+                            symbolRow.Add(listadsorbedcomponent_symbol[i]);
+                            symbolRow.Add(listadsorbedcomponent_symbolname[i]);
+                            symbolRow.Add(listadsorbedcomponent_symbolsolidfill[i].ToString());
+                            symbolRow.Add(listadsorbedcomponent_symbolsize[i]);
+                        }
+                        else
+                        {
+                            // Hidden components keep their slot with the default symbol entry.
+                            symbolRow.Add("");
+                            symbolRow.Add("");
+                            symbolRow.Add("False");
+                            symbolRow.Add("6");
                         }
                     }
                 }
