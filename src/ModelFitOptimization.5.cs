@@ -432,13 +432,14 @@ namespace SyroZo
                         //human index already includeds this component
                         // for listed species, determine if the species is in this set's 
                         // available components
+                        sindex = nlistedspecies + 1;
                         for (int index3 = 0; index3 < (ControlCenter.ionExchangeModel[ControlCenter.currentSetNumber] as ArrayList).Count; index3++)
                         {
                             if (((List<string>)(ControlCenter.ionExchangeModel[ControlCenter.currentSetNumber] as ArrayList)[index3])[0] == sce)
                             {
                                 sindex = index3;
-                                // If no name matches, sindex keeps its value from the previous
-                                // term or string, so an unknown name is not flagged here.
+                                // If no name matches, sindex stays above the species count, so an
+                                // unknown name is flagged below.
                                 break;
                             }
                         }
@@ -460,6 +461,7 @@ namespace SyroZo
 
                     // get last species
                     sce = scs.Substring(scs.IndexOf(".") + 1).Trim();
+                    sindex = nlistedspecies + 1;
 
                     // now find this component in the set's component list
                     // for listed species, determine if the species is in this set's 
