@@ -53,7 +53,6 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
             for (int fitRow = 0; fitRow < dataGridAdsorptionDataToShowFit.RowCount; fitRow++)
             {
                 int dataIndex = -1;
-                if (listadsorbedcomponent_showFitRow[fitRow])
                 {
                     // Each entry of the current set is a List<string>: [0] component name,
                     // [1]..[3] the flags tested below, [5] an offset, then pH/adsorption text
@@ -76,10 +75,9 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
                         && Convert.ToInt32((currentSet[dataIndex] as List<string>)[2]) > 0
                         && Convert.ToBoolean((currentSet[dataIndex] as List<string>)[3]))
                     {
-                        // The point list is read from currentSet[fitRow] while the flags above
-                        // were checked on currentSet[dataIndex]; the two coincide only when grid
-                        // rows and data rows keep the same order.
-                        List<string> rowData = currentSet[fitRow] as List<string>;
+                        // The point list is read from currentSet[dataIndex], the same entry whose
+                        // flags were checked above.
+                        List<string> rowData = currentSet[dataIndex] as List<string>;
                         double offset = Convert.ToDouble(rowData[5]);
                         // Stops at Count - 1 so a trailing pH without its adsorption partner is
                         // never read.
@@ -238,7 +236,7 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
             {
                 if (adsMax <= 0d)
                 {
-                    adsMin = adsMax - (adsMax - adsMin);
+                    adsMin = adsMax - (adsMin - adsMax);
                 }
                 else
                 {
@@ -264,7 +262,7 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
                 }
                 else
                 {
-                    adsMin -= adsMax;
+                    adsMin -= Math.Abs(adsMax);
                 }
             }
         }
@@ -291,7 +289,7 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
         // The automatic step starts at the power of ten not above the range and is then doubled or
         // halved to give 4 to 12 major ticks, e.g. range 0.37 gives 0.1, then 0.05 for 7 ticks.
         adsRange = adsMax - adsMin;
-        if (!chkbx_Adsincr.Checked)
+        if (!chkbx_Adsincr.Checked || Convert.ToDouble(txtBx_Adsincr.Text) <= 0d)
         {
             // A range of exactly 1 would give step 1 and a single interval; starting at 0.1 gives
             // 10 ticks.
@@ -314,8 +312,8 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
         }
         else
         {
-            // A typed step is taken as is; zero or a negative value would keep the tick loops
-            // below from ending when a limit is automatic.
+            // A typed positive step is taken as is; zero or a negative value falls back to the
+            // automatic step above.
             adsStep = Convert.ToDouble(txtBx_Adsincr.Text);
         }
 
@@ -366,7 +364,7 @@ public partial class ModelFitOptimization : System.Windows.Forms.Form
         // Any pH range above 1 starts from step 1 and is doubled to at most 18 ticks, e.g. 0..14
         // keeps step 1, and 0..40 goes to step 4.
         pHRange = pHMax - pHMin;
-        if (!chkbx_pHincr.Checked)
+        if (!chkbx_pHincr.Checked || Convert.ToDouble(txtBx_pHincr.Text) <= 0d)
         {
             if (pHRange == 1d)
             {
