@@ -122,6 +122,7 @@ namespace SyroZo
             listspecies_isoComponentsNotCoupled.Clear();
             listspecies_solidswithsharedcomponents.Clear();
             listspecies_redoxSolidsCoupled.Clear();
+            listspecies_redoxSolidsCoupledMultiplier.Clear();
             listspecies_surfaceSpecies.Clear();
             listcomponent_useAds.Clear();
             listcomponent_usedb.Clear();
@@ -1779,7 +1780,7 @@ namespace SyroZo
                                     if (dD * Convert.ToDouble(strNTerms) < 0)
                                     {
                                         //This component can have electrodes as paired species.
-                                        dD = Math.Abs(1.0 / dD);
+                                        dD = Math.Abs(dD);
                                         (listcomponent_listofOXIDIZEDspecies[iii] as List<int>).Add(altSpeciesID[jj]);
                                         (listcomponent_listofOXIDIZEDspeciesMultiplier[iii] as List<double>).Add(dD);
 
