@@ -258,7 +258,7 @@ namespace SyroZo {
             // OH(-) receives a copy of every H(+) entry with the rate negated, so the two lists
             // stay mirror images. This runs after all components have been processed so it sees
             // the final H(+) list.
-            for (int k = 0; k < (listadsorptionlist_dataanalysis[hposition] as List<int>).Count; k++) {
+            for (int k = 0; hposition != oposition && k < (listadsorptionlist_dataanalysis[hposition] as List<int>).Count; k++) {
                 double currentz = -(listadsorptionrate_dataanalysis[hposition] as List<double>)[k];
                 (listadsorptionlist_dataanalysis[oposition] as List<int>).Add((listadsorptionlist_dataanalysis[hposition] as List<int>)[k]);
                 (listadsorptionrate_dataanalysis[oposition] as List<double>).Add(currentz);
