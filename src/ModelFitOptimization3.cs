@@ -61,7 +61,7 @@ namespace SyroZo
 			int endpHvalue = currentEndpHrow;
 			// An end row past the data is clamped to Count - 2, because rows are read at index i +
 			// 1 further down.
-			if (currentEndpHrow > speciationgridpHIf.Count) { endpHvalue = speciationgridpHIf.Count - 2; }
+			if (currentEndpHrow > speciationgridpHIf.Count - 2) { endpHvalue = speciationgridpHIf.Count - 2; }
 			// Number of grid rows: one units/status row at index 0 plus one row per pH step. For
 			// example, start 3 and end 7 give 5 rows, with pH steps 4..7 in grid rows 1..4.
 			int iii = endpHvalue - currentStartpHrow + 1;
