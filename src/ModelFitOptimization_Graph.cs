@@ -56,8 +56,8 @@ namespace SyroZo
                 }
 
                 // compidx stays -1 when the selected ion is not in listcomponent_ID, and then the
-                // speciesXcomponent lookup gets a column index of -1.
-                for (int ii = 0; ii < this.listspecies_ID.Count; ii++)
+                // species loop is skipped.
+                for (int ii = 0; compidx > -1 && ii < this.listspecies_ID.Count; ii++)
                 {
                     // A species counts as a solid or liquid phase only when its stoichiometry for
                     // this component is nonzero and its solid-use label is not 4.
