@@ -297,7 +297,12 @@ namespace SyroZo
                 UpdateHistoryfile();
             }
 
-            TextReader tr2 = new StreamReader(programApplicationRootDirectory + "\\history\\history.txt");
+            TextReader tr2;
+            try
+            {
+                tr2 = new StreamReader(programApplicationRootDirectory + "\\history\\history.txt");
+            }
+            catch { return; }
             try
             {
                 string s;
