@@ -68,9 +68,7 @@ namespace SyroZo
                     {
                         WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                         WithSemicolonBreak = WithSemicolonBreak.Trim();
-                        if (portugesRegion)
-                            WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
-                        currentSyroZoVersion = Convert.ToDouble(WithSemicolonBreak);
+                        currentSyroZoVersion = Convert.ToDouble(WithSemicolonBreak, System.Globalization.CultureInfo.InvariantCulture);
                         if (saveFirstRead) savedsettings_fileVersionNumber = currentSyroZoVersion;
                         if (currentSyroZoVersion < 3.3)
                             break;
@@ -130,9 +128,7 @@ namespace SyroZo
                     {
                         WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                         WithSemicolonBreak = WithSemicolonBreak.Trim();
-                        if (portugesRegion)
-                            WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
-                        currentSyroZoVersion = Convert.ToDouble(WithSemicolonBreak);
+                        currentSyroZoVersion = Convert.ToDouble(WithSemicolonBreak, System.Globalization.CultureInfo.InvariantCulture);
 
                         // If overwriting, move the starting curr set value up
                         if (Welcome.newImportedFileForAddedSets)

@@ -390,7 +390,7 @@ namespace SyroZo
             {
                 // Files older than version 3.3 have no per-set comment, so the file name is used
                 // as the comment of set 1.
-                if (Convert.ToDouble(SelectFile.fileSavedWithVersionNumber) < 3.3)
+                if (Convert.ToDouble(SelectFile.fileSavedWithVersionNumber, System.Globalization.CultureInfo.InvariantCulture) < 3.3)
                 {
                     string infoForSetItemMod;
                     infoForSetItemMod = SelectFile.fileName;

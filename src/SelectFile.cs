@@ -434,7 +434,7 @@ public partial class SelectFile : Form
               // This is set only when adding sets from another file, where a version below 3.3
               // marks the import as older. A version text that does not convert throws and ends
               // the read.
-              if (Welcome.newImportedFileForAddedSets == true && Convert.ToDouble(loadstr) < 3.3 )
+              if (Welcome.newImportedFileForAddedSets == true && Convert.ToDouble(loadstr, System.Globalization.CultureInfo.InvariantCulture) < 3.3 )
                    ControlCenter.imported_readFileIsOlderVersion = true;
               else
               if (Welcome.newImportedFileForAddedSets == true )
@@ -728,7 +728,8 @@ public partial class SelectFile : Form
            fileFullAddressName.LastIndexOf("\\") + 1,
            fileFullAddressName.Length - fileFullAddressName.LastIndexOf("\\") - 1);
       fileName = fileFullAddressName.Remove(0, fileFullAddressName.LastIndexOf("\\") + 1);
-      fileName = fileName.Remove(fileName.LastIndexOf("."));
+      if (fileName.LastIndexOf(".") >= 0)
+          fileName = fileName.Remove(fileName.LastIndexOf("."));
 
       toolTip18SecondsDirectory.SetToolTip(txtboxFileDirectory, fileDirectoryName);
 
