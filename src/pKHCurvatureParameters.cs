@@ -67,8 +67,8 @@ namespace SyroZo
             lblRT.Text = mesg;
 
 
-            // GasPhases.contactAngleTheta is not read back. The angle and cosine are set from the
-            // curvature flag alone: 0°/1 for concave, 180°/−1 for convex.
+            // The angle and cosine are first set from the curvature flag: 0°/1 for concave,
+            // 180°/−1 for convex. A saved GasPhases.contactAngleTheta then replaces them.
             if (GasPhases.concaveCurvature)
             {
                 rdBtnConcave.Checked = true;
@@ -80,6 +80,12 @@ namespace SyroZo
                 rdBtnConvex.Checked = true;
                 txtBxContactAngle.Text = "180";
                 txtBxCosTheta.Text = "-1";
+            }
+            double savedAngle;
+            if (double.TryParse(GasPhases.contactAngleTheta, out savedAngle))
+            {
+                txtBxContactAngle.Text = savedAngle.ToString();
+                txtBxCosTheta.Text = Math.Round(Math.Cos(savedAngle * Math.PI / 180), 12).ToString();
             }
 
 
