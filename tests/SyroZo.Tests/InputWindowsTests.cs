@@ -83,6 +83,41 @@ namespace SyroZo.Tests
         }
 
         [Fact]
+        public void AdsorptionDataSortedOnLeaveKeepsEqualPHRowsAndDropsABlankRow()
+        {
+            InNewProject(() =>
+            {
+                OpenFromControlCenter<ListOfIonsPresent>("btnEnterIonsPresent", l =>
+                {
+                    Pick(l, "Element_20", "ckdListBoxCationsSelected", 0);
+                    Ui.Click(l, "btnDone");
+                });
+                OpenFromControlCenter<AdsOfIonsPresent>("btnEnterIonAdsData", a =>
+                {
+                    var ions = Ui.Find<DataGridView>(a, "dataGridAdsPresent");
+                    ions.CurrentCell = ions[0, 2];
+                    ions[1, 2].Value = true;
+                    Ui.Raise(ions, "OnCellContentClick", new DataGridViewCellEventArgs(1, 2));
+                    var data = Ui.Find<DataGridView>(a, "dataGridAds_fpH");
+                    data.Focus();
+                    Type(data, 1, 0, "7");
+                    Type(data, 2, 0, "0.1");
+                    Type(data, 1, 1, "5");
+                    Type(data, 2, 1, "0.2");
+                    Type(data, 1, 2, "5.0");
+                    Type(data, 2, 2, "0.3");
+                    data.CurrentCell = data[1, 1];
+                    Ui.Click(a, "btnInsertRow");
+                    Ui.Find<Button>(a, "btnDone").Focus();
+                    Ui.Click(a, "btnDone");
+                });
+            });
+            var calcium = Rows(ControlCenter.adsDataListAll).ElementAt(2);
+            Assert.Equal("3", calcium[2]);
+            Assert.Equal(new[] { "5", "0.2", "5.0", "0.3", "7", "0.1" }, calcium.Skip(6));
+        }
+
+        [Fact]
         public void SurfaceReactionIsWrittenByDoneAsTheModelFitReadsItAndKeptByCancel()
         {
             InNewProject(() =>
@@ -117,6 +152,34 @@ namespace SyroZo.Tests
             Assert.Equal(new[] { "SOH", "1", "SOCa", "-1", "0", "1", ControlCenter.adsDataUnits, "Ads", "Ca(2+)", "1", "H(+)", "-1" },
                 Rows(ControlCenter.ionExchangeModel).Single());
             Assert.Equal("SOH + Ca(2+) ⇌ SOCa + H(+)", ((List<string>)ControlCenter.ionExchangeModelList[ControlCenter.currentSetNumber]).Single());
+        }
+
+        [Fact]
+        public void HPlusCanBeAddedAgainOnceEverySpeciesIsDeleted()
+        {
+            string shown = null;
+            InNewProject(() =>
+            {
+                OpenFromControlCenter<DatabaseReview>("btnReviewDatabase", d =>
+                {
+                    Ui.Click(d, "btnAddNewRxn");
+                    Ui.Click(d, "btnCancel");
+                });
+                Ui.OnDialog<DatabaseReviewAdd>(a =>
+                {
+                    var ion = Ui.Find<ComboBox>(a, "cmbBxSelectIon");
+                    ion.SelectedItem = "H(+)";
+                    Ui.Click(a, "btnAddIonAsReactant");
+                    ion.SelectedItem = "H(+)  (in use)";
+                    Ui.Click(a, "btnDeleteIonFromReaction");
+                    ion.SelectedItem = "H(+)";
+                    Ui.Click(a, "btnAddIonAsReactant");
+                    shown = Ui.Find<Label>(a, "lblReactionDisplay").Text;
+                    Ui.Click(a, "btnCancel");
+                });
+            });
+            Assert.Empty(Ui.Messages);
+            Assert.Contains("H(+)", shown);
         }
 
         [Fact]

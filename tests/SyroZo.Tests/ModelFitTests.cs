@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -16,8 +17,9 @@ namespace SyroZo.Tests
     // FeOH + Cd(2+) ⇌ FeOCd + H(+), with pK -0.47.
     public class ModelFitTests
     {
-        // Runs act on the window, then closes it (unless act did) and leaves the program.
-        static void WithWindow(Action<ModelFitOptimization> act)
+        // Runs act on the window, then closes it (unless act did) and leaves the program. before
+        // queues what the Control Center does first.
+        static void WithWindow(Action<ModelFitOptimization> act, Action before = null)
         {
             Ui.Start();
             Exception failure = null;
@@ -28,6 +30,7 @@ namespace SyroZo.Tests
                 Ui.Click(w, "buttonWelcomeRun");
             });
             Ui.OnDialog<SelectFile>(s => Ui.Click(s, "btnOpenLastSavedFile"));
+            before?.Invoke();
             Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnRunModelFitOptimization"));
             Ui.OnDialog<ModelFitOptimization>(f =>
             {
@@ -229,6 +232,56 @@ namespace SyroZo.Tests
                 Ui.Click(f, "btnRefresh");
                 Assert.True(pane.ZoomStack.IsEmpty);
                 Assert.Equal(0.02, pane.YAxis.Scale.Max, 12);
+            });
+        }
+
+        [Fact]
+        public void AVariableConcentrationWithoutDataIsDrawnAsTheConstantOne()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                var fit = FitCurve(f);
+                Assert.True(fit.Points[fit.NPts - 1].Y > 0);
+            }, () =>
+            {
+                Ui.OnDialog<ControlCenter>(c => Ui.Click(c, "btnEnterIonConcPresent"));
+                Ui.OnDialog<ConcOfIonsPresent>(c =>
+                {
+                    var grid = Grid(c, "dataGridIonsConcPresent");
+                    grid.CurrentCell = grid[3, 2];                                  // Cd(2+)
+                    Ui.Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(3, 2));
+                    Ui.Click(c, "btnDone");
+                });
+            });
+        }
+
+        [Fact]
+        public void AFitEditInACopiedSetLeavesTheFirstSet()
+        {
+            bool[][] fitPKBySet = null;
+            WithWindow(f =>
+            {
+                FitPK(f);
+                Ui.Click(f, "btnClose");
+                fitPKBySet = new[] { 0, 1 }.Select(s => ((List<bool>)ControlCenter.currentsettings_ModelReactionGrid_fitpK[s]).ToArray()).ToArray();
+            }, () => Ui.OnDialog<ControlCenter>(c => Ui.ClickLink(c, "linkLabelAddSet")));
+            Assert.DoesNotContain(true, fitPKBySet[0]);
+            Assert.Equal(new[] { true }, fitPKBySet[1]);
+        }
+
+        [Fact]
+        public void AqueousOverlayIsTurnedOffWithIonicStrengthShown()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                Select(f, "tabPagefpHAqueous");
+                Ui.Find<ComboBox>(f, "cmbBxSelectAqueousIon").SelectedItem = "Ionic Strength";
+                var overlay = Ui.Find<CheckBox>(f, "chkBxAqueousOverlay");
+                overlay.Checked = true;
+                overlay.Checked = false;
+                Assert.False(Ui.Find<CheckBox>(f, "chkBxIncludeSolids").Visible);
             });
         }
 

@@ -133,6 +133,36 @@ namespace SyroZo.Tests
         }
 
         [Fact]
+        public void ContactAngleSavedByDoneIsShownWhenTheWindowIsOpenedAgain()
+        {
+            string beta = null;
+            string[] shown = null;
+            OpenTwice<GasPhases>("btnGasPhases", f =>
+            {
+                Ui.Find<CheckBox>(f, "chkBxCurvature").Checked = true;
+                Ui.Click(f, "btnCurvature");
+                Ui.Click(f, "btnCurvature");
+            }, f => { }, () =>
+            {
+                Ui.OnDialog<pKHCurvatureParameters>(p =>
+                {
+                    var angle = Ui.Find<TextBox>(p, "txtBxContactAngle");
+                    Ui.Raise(angle, "OnEnter", EventArgs.Empty);
+                    angle.Text = "60";
+                    Ui.Raise(angle, "OnLeave", EventArgs.Empty);
+                    Ui.Click(p, "btnDone");
+                    beta = GasPhases.betaValueS;
+                });
+                Ui.OnDialog<pKHCurvatureParameters>(p =>
+                {
+                    shown = new[] { Ui.Find<TextBox>(p, "txtBxContactAngle").Text, Ui.Find<TextBox>(p, "txtBxCosTheta").Text, p.betaValueS };
+                    Ui.Click(p, "btnCancel");
+                });
+            });
+            Assert.Equal(new[] { "60", (0.5).ToString(), beta }, shown);
+        }
+
+        [Fact]
         public void RedoxCoupleAndPeValueAreKeptAfterDoneNotCancel()
         {
             OpenTwice<RedoxCouples>("btnRedoxCouples", f =>
