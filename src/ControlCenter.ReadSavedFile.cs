@@ -33,11 +33,11 @@ namespace SyroZo
             // This is true when the file's decimal separator differs from the one this machine
             // uses. In that case numeric fields pass through EditDecimalStringFromRegionalToPC
             // before they are stored.
-            bool portugesRegion = false;
+            bool decimalSeparatorsDiffer = false;
             if (saveFirstRead && SelectFile.dataFileUsesPeriodsForDecimals != Program.usingPeriod_DecimalSeparation
                 || !saveFirstRead && imported_dataFileUsesPeriodsForDecimals != Program.usingPeriod_DecimalSeparation)
             {
-                portugesRegion = true;
+                decimalSeparatorsDiffer = true;
             }
 
             // Any exception not caught by a block below ends the whole read silently. Whatever was
@@ -391,7 +391,7 @@ namespace SyroZo
                                 // Anything after the second ";" is ignored.
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";"));
                                 showwarning = showwarning.Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 // Each slot of ModelGraphRange has a fixed meaning: 0 and 1 hold
                                 // the start and end pH, 2 the increment, 3 fast track, 4 the
@@ -403,7 +403,7 @@ namespace SyroZo
                                 WithSemicolonBreak = WithSemicolonBreak.Trim();
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";"));
                                 showwarning = showwarning.Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 currentsettings_ModelGraphRange[1] = showwarning;
                                 savedsettings_ModelGraphRange[1] = showwarning;
@@ -423,7 +423,7 @@ namespace SyroZo
                                 WithSemicolonBreak = WithSemicolonBreak.Trim();
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";"));
                                 showwarning = showwarning.Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 currentsettings_ModelGraphRange[2] = showwarning;
                                 savedsettings_ModelGraphRange[2] = showwarning;
@@ -544,7 +544,7 @@ namespace SyroZo
                                 {
                                     showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";"));
                                     showwarning = showwarning.Trim();
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                     currentsettings_AdsGraphMinMax[i1] = showwarning;
                                     savedsettings_AdsGraphMinMax[i1] = showwarning;
@@ -565,7 +565,7 @@ namespace SyroZo
                             {
                                 WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                                 WithSemicolonBreak = WithSemicolonBreak.Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                                 currentsettings_stopconditions[0] = WithSemicolonBreak;
                                 savedsettings_stopconditions[0] = WithSemicolonBreak;
@@ -580,7 +580,7 @@ namespace SyroZo
                                 {
                                     WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                                     WithSemicolonBreak = WithSemicolonBreak.Trim();
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                                     currentsettings_stopconditions[1] = WithSemicolonBreak;
                                     savedsettings_stopconditions[1] = WithSemicolonBreak;
@@ -591,7 +591,7 @@ namespace SyroZo
                                 {
                                     WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                                     WithSemicolonBreak = WithSemicolonBreak.Trim();
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                                     currentsettings_stopconditions[2] = WithSemicolonBreak;
                                     savedsettings_stopconditions[2] = WithSemicolonBreak;
@@ -602,7 +602,7 @@ namespace SyroZo
                                 {
                                     WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                                     WithSemicolonBreak = WithSemicolonBreak.Trim();
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                                     currentsettings_stopconditions[3] = WithSemicolonBreak;
                                     savedsettings_stopconditions[3] = WithSemicolonBreak;
@@ -613,7 +613,7 @@ namespace SyroZo
                                 {
                                     WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                                     WithSemicolonBreak = WithSemicolonBreak.Trim();
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                                     currentsettings_stopconditions[4] = WithSemicolonBreak;
                                     savedsettings_stopconditions[4] = WithSemicolonBreak;
@@ -624,7 +624,7 @@ namespace SyroZo
                                 {
                                     WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                                     WithSemicolonBreak = WithSemicolonBreak.Trim();
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                                     currentsettings_stopconditions[5] = WithSemicolonBreak;
                                     savedsettings_stopconditions[5] = WithSemicolonBreak;
@@ -686,7 +686,7 @@ namespace SyroZo
                         WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                         WithSemicolonBreak = Convert.ToString(WithSemicolonBreak).Trim();
                         // Ionic strength and temperature are always converted, whatever the value
-                        // of portugesRegion.
+                        // of decimalSeparatorsDiffer.
                         ionicStrengthFixedValue[currentSetNumber] = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                         if (saveFirstRead)
                             savedsettings_ionicStrengthFixedValue[currentSetNumber] = ionicStrengthFixedValue[currentSetNumber];
@@ -746,7 +746,7 @@ namespace SyroZo
                                     }
                                     // Only field 4 of an other-species entry is numeric and needs
                                     // converting.
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                     {
                                         showwarning = ((List<string>)((ArrayList)listofOthersAddedCC[currentSetNumber])[i])[4];
                                         showwarning = EditDecimalStringFromRegionalToPC(showwarning);
@@ -791,9 +791,9 @@ namespace SyroZo
                                         }
                                         // Fields 4 and 8 onward are numeric and get converted.
                                         // Fields 5 to 7 are kept as text.
-                                        if (portugesRegion && counting == 4)
+                                        if (decimalSeparatorsDiffer && counting == 4)
                                             showwarning = EditDecimalStringFromRegionalToPC(showwarning);
-                                        if (portugesRegion && counting > 7)
+                                        if (decimalSeparatorsDiffer && counting > 7)
                                             showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                         if (counting == 0) // if species
                                         {
@@ -878,7 +878,7 @@ namespace SyroZo
                                     while (WithSemicolonBreak.Contains(";"))
                                     {
                                         showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                        if (portugesRegion)
+                                        if (decimalSeparatorsDiffer)
                                         {
                                             if (i == 1 || i == 4)
                                                 showwarning = EditDecimalStringFromRegionalToPC(showwarning);
@@ -903,7 +903,7 @@ namespace SyroZo
                                     while (WithSemicolonBreak.Contains(";"))
                                     {
                                         showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                        if (portugesRegion && i == 3)
+                                        if (decimalSeparatorsDiffer && i == 3)
                                             showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                         ((List<string>)((ArrayList)currentsettings_titrantInfo[currentSetNumber])[1]).Add(showwarning);
                                         if (saveFirstRead)
@@ -927,7 +927,7 @@ namespace SyroZo
                                     while (WithSemicolonBreak.Contains(";"))
                                     {
                                         showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                        if (portugesRegion && i == 3)
+                                        if (decimalSeparatorsDiffer && i == 3)
                                             showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                         ((List<string>)((ArrayList)currentsettings_titrantInfo[currentSetNumber])[2]).Add(showwarning);
                                         if (saveFirstRead)
@@ -966,7 +966,7 @@ namespace SyroZo
                                     ((List<string>)((ArrayList)savedsettings_solidsPresent[currentSetNumber])[counter]).Add(showwarning);
                                 }
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)((ArrayList)currentsettings_solidsPresent[currentSetNumber])[counter]).Add(showwarning);
                                 if (saveFirstRead)
@@ -974,7 +974,7 @@ namespace SyroZo
                                 WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(";") + 1).Trim();
 
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)((ArrayList)currentsettings_solidsPresent[currentSetNumber])[counter]).Add(showwarning);
                                 if (saveFirstRead)
@@ -1100,7 +1100,7 @@ namespace SyroZo
                             {
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
                                 if (ishis == 2)
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)currentsettings_initialGasParameters[currentSetNumber])[ishis] = showwarning;
                                 if (saveFirstRead)
@@ -1121,7 +1121,7 @@ namespace SyroZo
                             {
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
                                 if (ishis == 4)
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)currentsettings_initialGasParameters[currentSetNumber])[ishis] = showwarning;
                                 if (saveFirstRead)
@@ -1142,7 +1142,7 @@ namespace SyroZo
                             {
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
                                 if (ishis == 7)
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)currentsettings_initialGasParameters[currentSetNumber])[ishis] = showwarning;
                                 if (saveFirstRead)
@@ -1164,7 +1164,7 @@ namespace SyroZo
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
                                 // Every curvature parameter except slot 1 is numeric.
                                 if (ishis != 1)
-                                    if (portugesRegion)
+                                    if (decimalSeparatorsDiffer)
                                         showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)currentsettings_KHcurvedsurfaceParameters[currentSetNumber])[ishis] = showwarning;
                                 if (saveFirstRead)
@@ -1194,7 +1194,7 @@ namespace SyroZo
                                 if (saveFirstRead)
                                     ((List<string>)savedsettings_gasesPresent[currentSetNumber]).Add(showwarning);
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 ((List<string>)currentsettings_gasesPresent[currentSetNumber]).Add(showwarning);
                                 if (saveFirstRead)
@@ -1209,7 +1209,7 @@ namespace SyroZo
                     {
                         WithSemicolonBreak = WithSemicolonBreak.Substring(WithSemicolonBreak.IndexOf(":=") + 2);
                         WithSemicolonBreak = WithSemicolonBreak.Trim();
-                        if (portugesRegion)
+                        if (decimalSeparatorsDiffer)
                             WithSemicolonBreak = EditDecimalStringFromRegionalToPC(WithSemicolonBreak);
                         currentsettings_initialRelativeHumidity[currentSetNumber] = WithSemicolonBreak;
                         if (saveFirstRead)
@@ -1249,7 +1249,7 @@ namespace SyroZo
                         // This is the second field, and it is numeric. The first field is stored
                         // as text.
                         showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                        if (portugesRegion)
+                        if (decimalSeparatorsDiffer)
                             showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                         ((List<string>)currentsettings_redoxConditions[currentSetNumber])[1] = showwarning;
                         if (saveFirstRead)
@@ -1282,7 +1282,7 @@ namespace SyroZo
                                         {
                                             showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
                                         }
-                                        if (portugesRegion && counting > 4) // index = 4 is the component name
+                                        if (decimalSeparatorsDiffer && counting > 4) // index = 4 is the component name
                                             showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                         if (counting == 0) // if species
                                         {
@@ -1369,7 +1369,7 @@ namespace SyroZo
                             while (WithSemicolonBreak.Contains(";"))
                             {
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 mineral_conc[currentSetNumber] = showwarning;
                                 if (saveFirstRead)
@@ -1391,7 +1391,7 @@ namespace SyroZo
                             while (WithSemicolonBreak.Contains(";"))
                             {
                                 showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                if (portugesRegion)
+                                if (decimalSeparatorsDiffer)
                                     showwarning = EditDecimalStringFromRegionalToPC(showwarning);
                                 mineral_SSA[currentSetNumber] = showwarning;
                                 if (saveFirstRead)
@@ -1476,7 +1476,7 @@ namespace SyroZo
                                     while (WithSemicolonBreak.Contains(";"))
                                     {
                                         showwarning = WithSemicolonBreak.Substring(0, WithSemicolonBreak.IndexOf(";")).Trim();
-                                        if (portugesRegion)
+                                        if (decimalSeparatorsDiffer)
                                         {
                                             // Only fields 4 and 5, the parameter values, are
                                             // numeric.
