@@ -29,8 +29,6 @@ namespace SyroZo
 
             bool first_redoxe_found;
             bool second_redoxe_found;
-            bool redoxis_oxidized = true;
-            bool first_redoxe_found_redoxdb_is_oxidized = true;
             double logKredox1, logKredox2, logKcombined;
             List<string> references_for_redox_formation = new List<string>();
             List<string> redoxdb_aqrow = new List<string>();
@@ -210,10 +208,6 @@ namespace SyroZo
                                 if (value2 != "0" && value == currentfirstredoxe)
                                 {
                                     first_redoxe_found = true;
-                                    if (value2.Contains("-")) // check for positive or negative stoichiometry
-                                        first_redoxe_found_redoxdb_is_oxidized = true;
-                                    else
-                                        first_redoxe_found_redoxdb_is_oxidized = false;
                                 }
                                 else if (value2 != "0" && value == currentsecondredoxe)
                                     second_redoxe_found = true;
@@ -253,29 +247,12 @@ namespace SyroZo
                                         break; // last item in block
                                     redoxdb_aqrow.Add(value);
                                     redoxdb_aqrow.Add(value2);
-                                    if (value == currentfirstredoxe)
-                                    {
-                                        if (value2.Contains("-"))
-                                            redoxis_oxidized = true;
-                                        else
-                                            redoxis_oxidized = false;
-                                    }
                                 }
                                 // The combined row takes the original reaction's operation (pK,
                                 // pKso or pKH), not the couple's.
                                 redoxdb_aqrow[1] = operation;
                                 logKredox2 = Convert.ToDouble((masterdb[i] as List<string>)[2]);
-                                // If the eliminated species has the same sign in both reactions,
-                                // the reactions are subtracted; otherwise they are added. For
-                                // example, logKs of 10 and 4 give 6 when the signs match and 14
-                                // when they differ.
-                                if (redoxis_oxidized == first_redoxe_found_redoxdb_is_oxidized)
-                                    logKcombined = logKredox1 - logKredox2;
-                                else
-                                    logKcombined = logKredox1 + logKredox2;
-
                                 endOfBlock = false;
-                                redoxdb_aqrow[2] = logKcombined.ToString();
                                 for (int counter2aqrowextra = 3; counter2aqrowextra < redoxdb_aqrow.Count; counter2aqrowextra++)
                                 {
                                     if (redoxdb_aqrow[counter2aqrowextra] == currentfirstredoxe)

@@ -100,9 +100,9 @@ namespace SyroZo
                 {
                     (ControlCenter.currentsettings_EditSymbols[ControlCenter.currentSetNumber] as ArrayList).Clear();
 
-                    // The symbol list is cleared and rebuilt, so only rows flagged in
-                    // listadsorbedcomponent_showFitRow are saved. If an exception occurs, the list
-                    // stays partly filled.
+                    // The symbol list is cleared and rebuilt with one row per component. Rows not
+                    // flagged in listadsorbedcomponent_showFitRow get the default entry. If an
+                    // exception occurs, the list stays partly filled.
                     for (int i = 0; i < listadsorbedcomponent_ID.Count; i++)
                     {
                         List<string> symbolRow = new List<string>();
