@@ -79,6 +79,7 @@ namespace SyroZo
                 this.savedsettings_concDataListAll.Clear();
                 ControlCenter.savedsettings_titrantInfo.Clear();
                 this.savedsettings_solidsPresent.Clear();
+                ControlCenter.savedsettings_solidsPptAfterAdsorption.Clear();
                 this.savedsettings_solidspptoptions.Clear();
                 this.savedsettings_solidspptlist.Clear();
                 this.savedsettings_initialGasParameters.Clear();
