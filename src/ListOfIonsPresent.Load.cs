@@ -457,6 +457,9 @@ namespace SyroZo
                 if (((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>)[2].Contains("inorg"))
                 {
                     CCType = ((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>)[0];
+                    // As in the gas and redox passes, -1 marks a name with no table entry, so a
+                    // miss does not flag the ion found on an earlier row.
+                    currentindex = -1;
                     for (int j = 0; j < listOfIons_toselect.Count; j++)
                     {
                         // This is a linear search where the first exact, case-sensitive match
@@ -464,8 +467,11 @@ namespace SyroZo
                         // including the charge in brackets.
                         if (listOfIons_toselect[j].ToString() == CCType) { currentindex = j; break; }
                     }
-                    listOfIons_selected[currentindex] = true;   // ions that always involved
-                    this.listOfElementsInvolved[currentindex] = true;   // elements that always involved
+                    if (currentindex > -1)
+                    {
+                        listOfIons_selected[currentindex] = true;   // ions that always involved
+                        this.listOfElementsInvolved[currentindex] = true;   // elements that always involved
+                    }
                 }
             }
             // Entries added under "others" are copied item by item into new lists for this form.
@@ -500,12 +506,16 @@ namespace SyroZo
                 if (((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>)[2].Contains("solid"))
                 {
                     CCType = ((ControlCenter.concDataListAll[ControlCenter.currentSetNumber] as ArrayList)[i] as List<string>)[0];
+                    currentindex = -1;
                     for (int j = 0; j < listOfIons_toselect.Count; j++)
                     {
                         if (listOfIons_toselect[j].ToString() == CCType) { currentindex = j; break; }
                     }
-                    listOfIons_asSolidsSelected[currentindex] = true;   // ions that always involved
-                    this.listOfElements_asSolidsInvolved[currentindex] = true;   // elements that always involved
+                    if (currentindex > -1)
+                    {
+                        listOfIons_asSolidsSelected[currentindex] = true;   // ions that always involved
+                        this.listOfElements_asSolidsInvolved[currentindex] = true;   // elements that always involved
+                    }
                 }
             }
             // list of gases;

@@ -46,6 +46,41 @@ namespace SyroZo.Tests
         }
 
         [Fact]
+        public void AnOtherComponentTaggedSolidFlagsNoIonAsSolid()
+        {
+            string shown = null;
+            InNewProject(() =>
+            {
+                OpenFromControlCenter<ListOfIonsPresent>("btnEnterIonsPresent", l =>
+                {
+                    Pick(l, "Element_20", "ckdListBoxCationsSelected", 0);   // Ca(2+)
+                    Ui.Click(l, "btnOther");
+                    Ui.Click(l, "btnDone");
+                });
+                Ui.OnDialog<AddOtherComponents>(o =>
+                {
+                    Ui.Find<TextBox>(o, "txtBxDisplayName").Text = "Edta(4-)";
+                    Ui.Find<TextBox>(o, "txtBxCharge").Text = "4-";
+                    Ui.Click(o, "btnAdd");
+                    Ui.Click(o, "btnDone");
+                });
+                // Edta(4-) takes part in a solid, as the Control Center tags it then.
+                Ui.OnDialog<ControlCenter>(c =>
+                {
+                    Rows(ControlCenter.concDataListAll).Single(r => r[0] == "Edta(4-)")[2] = "other/solid";
+                    Ui.Click(c, "btnEnterIonsPresent");
+                });
+                Ui.OnDialog<ListOfIonsPresent>(l =>
+                {
+                    shown = Ui.Find<TextBox>(l, "textBoxIonsSelected").Text;
+                    Ui.Click(l, "btnCancel");
+                });
+            });
+            Assert.Contains("Ca(2+)", shown);
+            Assert.DoesNotContain("with Solids", shown);
+        }
+
+        [Fact]
         public void AdsorptionDataOfOneIonIsWrittenByDoneAndKeptByCancel()
         {
             InNewProject(() =>
