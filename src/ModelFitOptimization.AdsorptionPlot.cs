@@ -633,6 +633,9 @@ namespace SyroZo
 					range = range * scaleFactor;
 					yMax = yMax * scaleFactor;
 					yMin = yMin * scaleFactor;
+					// User-locked limits are in the same units as the data, so they are scaled too.
+					concMax = concMax * scaleFactor;
+					concMin = concMin * scaleFactor;
 				}
 				else
 				{

@@ -633,6 +633,9 @@ namespace SyroZo
                     autorange = autorange * graphDigitPushed;
                     yMax = yMax * graphDigitPushed;
                     yMin = yMin * graphDigitPushed;
+                    // User-locked limits are in the same units as the data, so they are scaled too.
+                    concmax = concmax * graphDigitPushed;
+                    concmin = concmin * graphDigitPushed;
                 
                 }
 

@@ -1292,6 +1292,9 @@ namespace SyroZo
                     diff = diff * tempvar;
                     greatestconc = greatestconc * tempvar;
                     leastconc = leastconc * tempvar;
+                    // User-locked limits are in the same units as the data, so they are scaled too.
+                    maxnormalline = maxnormalline * tempvar;
+                    minnormalline = minnormalline * tempvar;
                 }
                 else
                 {

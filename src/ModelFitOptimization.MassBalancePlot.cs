@@ -1344,6 +1344,9 @@ namespace SyroZo
                     currentRange *= multiFact;
                     maxforscale *= multiFact;
                     minforscale *= multiFact;
+                    // User-locked limits are in the same units as the data, so they are scaled too.
+                    maxConcforAxis *= multiFact;
+                    minConcforAxis *= multiFact;
                 }
                 // Picks a major step that gives about 4 to 12 ticks. For example, a range of 37
                 // starts at 10, which is 3.7 ticks, so the step is halved to 5, giving 7.4 ticks.

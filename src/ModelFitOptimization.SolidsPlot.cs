@@ -588,6 +588,9 @@ namespace SyroZo
                     yrange = yrange * tempNonLinX;
                     overall_max = overall_max * tempNonLinX;
                     overall_min = overall_min * tempNonLinX;
+                    // User-locked limits are in the same units as the data, so they are scaled too.
+                    Cmaxoverride = Cmaxoverride * tempNonLinX;
+                    Cminoverride = Cminoverride * tempNonLinX;
                 }
                 else
                 {

@@ -286,6 +286,26 @@ namespace SyroZo.Tests
         }
 
         [Fact]
+        public void ALockedConcentrationMaximumIsScaledWithThePoints()
+        {
+            WithWindow(f =>
+            {
+                Ui.Click(f, "btnDraw");
+                Select(f, "tabPagefpHAqueous");
+                Ui.Find<ComboBox>(f, "cmbBxSelectAqueousIon").SelectedItem = "Cd(2+)";
+                // In mol/L the Cd species stay below 1e-5, so they are drawn in units of 10^-6.
+                Ui.Find<ComboBox>(f, "cmbBxDisplayUnits").SelectedItem = "mol/L";
+                var max = Ui.Find<TextBox>(f, "txtBx_Concmax");
+                Ui.Raise(max, "OnEnter", EventArgs.Empty);
+                max.Text = "0.000005";
+                Ui.Raise(max, "OnLeave", EventArgs.Empty);
+                var pane = Graph(f, "zedGraphAqueousSpecies").GraphPane;
+                Assert.EndsWith("(10^-6)", pane.YAxis.Title.Text);
+                Assert.Equal(5, pane.YAxis.Scale.Max, 9);
+            });
+        }
+
+        [Fact]
         public void FastTrackWithNoDataInRangeDoesNotOptimize()
         {
             WithWindow(f =>
