@@ -448,14 +448,14 @@ namespace SyroZo
             // Below 0 °C neither branch runs, psat stays 0, and the stored pressure becomes 0.
             if (celsius >= 0 && celsius <= 40)
             {
-                // Cubic fit in Celsius. At 25 °C: 6.335 + 16.795 - 13.054 + 11.421 = 21.497. At 40
-                // °C this branch gives about 46.57, while the other branch just above 40 gives
-                // about 51.04.
-                psat = 6.335 + 0.6718 * celsius - 0.020887 * celsius * celsius + 0.00073095 * celsius * celsius * celsius;
+                // Cubic fit in Celsius for 0 to 40 °C. At 25 °C: 5.018 + 8.080 + 5.115 + 4.882 =
+                // 23.095. The other fit holds above 40 °C, and gives about 46.57 at 40 °C, while
+                // this one gives about 51.04.
+                psat = 5.018 + 0.32321 * celsius + 0.0081847 * celsius * celsius + 0.00031243 * celsius * celsius * celsius;
             }
             else if (celsius > 40)
             {
-                psat = 5.018 + 0.32321 * celsius + 0.0081847 * celsius * celsius + 0.00031243 * celsius * celsius * celsius;
+                psat = 6.335 + 0.6718 * celsius - 0.020887 * celsius * celsius + 0.00073095 * celsius * celsius * celsius;
             }
 
             // The next steps convert psat, treated as a vapour mass per volume, to pressure with
@@ -464,10 +464,10 @@ namespace SyroZo
             double Kelvin = System.Convert.ToDouble(ControlCenter.temperature[ControlCenter.currentSetNumber]) + 273.15;
             double mw_H2O = 18.0152;//g/mol
 
-            // Worked example at 25 °C: 21.497 × 8.314462 × 298.15 / 18.0152 ≈ 2958 Pa, and 2958 /
-            // 101325 ≈ 0.0292 atm.
+            // Worked example at 25 °C: 23.095 × 8.314462 × 298.15 / 18.0152 ≈ 3178 Pa, and 3178 /
+            // 101325 ≈ 0.0314 atm.
             ControlCenter.saturatedH2OPartialPressure = psat * R * Kelvin / mw_H2O / 101325;
-            // The result is rounded to four decimals, so at 25 °C the stored value is 0.0292.
+            // The result is rounded to four decimals, so at 25 °C the stored value is 0.0314.
             ControlCenter.saturatedH2OPartialPressure = Math.Round(ControlCenter.saturatedH2OPartialPressure, 4);
             
         }

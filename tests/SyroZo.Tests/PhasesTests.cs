@@ -99,6 +99,8 @@ namespace SyroZo.Tests
             // β = exp(2γ·VL·cosθ / (rRT)) for water at 25 °C over a concave 1 nm radius.
             double beta = Convert.ToDouble(((List<string>)ControlCenter.currentsettings_KHcurvedsurfaceParameters[set])[0]);
             Assert.InRange(beta, 2.85, 2.86);
+            // Saturated water vapour at 25 °C, in atm.
+            Assert.Equal(0.0314, ControlCenter.saturatedH2OPartialPressure);
         }
 
         [Fact]
