@@ -526,8 +526,8 @@ namespace SyroZo
         }
 
         /// <summary>
-        /// This clears the modified flag and the done flag even if the flag was set before the
-        /// dialog opened.
+        /// This clears the modified flag and the done flag. The Control Center restores the flag it
+        /// held before the dialog opened.
         /// </summary>
         private void BtnCancel_Click(object sender, System.EventArgs e)
         {

@@ -167,7 +167,7 @@ namespace SyroZo
                 }
                 else if (chkBxAnalyzeEachLoop.Checked && !chkBxPlotLC.Checked) // then chkBxPlotNormal is NOT checked
                 { // This means chkBxPlotpHeachLoop is checked AND chkBxPlotLC is NOT checked
-                  // This says plot only if the loop count = 0. This means plot normal only and no plot LC for the loops 
+                  // Each loop is plotted except loop 0, as in the other result plots 
 
                     stringtouse = (titrationList[j] as List<string>)[indextouse];
                     // Keeps only the integer part before the first '.' of the loop counter; a
